@@ -41,20 +41,20 @@ namespace pspVideo9 {
             }
             
             //Load all profiles
-            profileList=ProfileList.ak(Application.StartupPath);
+            ProfileStore=ProfileList.ak(Application.StartupPath);
             // With no saved profiles the combos stay empty; FillProfileCombo is skipped because it
             // sets SelectedIndex to 0, which throws on an empty list.
-            if(profileList==null) {
-               profileList=new ProfileList(Application.StartupPath);
+            if(ProfileStore==null) {
+               ProfileStore=new ProfileList(Application.StartupPath);
             } else {
-               FillProfileCombo(this.profileList2,profileList.b8ffc90bea47d7f4());
-               FillProfileCombo(this.transcodeProfileCombo,profileList.b8ffc90bea47d7f4());
-               FillProfileCombo(this.pspProfileCombo,profileList.b8ffc90bea47d7f4());
-               FillProfileCombo(this.profileSelector,profileList.b8ffc90bea47d7f4());
+               FillProfileCombo(this.profileList,ProfileStore.GetProfiles());
+               FillProfileCombo(this.transcodeProfileCombo,ProfileStore.GetProfiles());
+               FillProfileCombo(this.pspProfileCombo,ProfileStore.GetProfiles());
+               FillProfileCombo(this.profileSelector,ProfileStore.GetProfiles());
             }
             
             //Load script settings
-            avsList=TwoDList.at(Application.StartupPath,"scripts.xml");
+            avsList=TwoDList.Load(Application.StartupPath,"scripts.xml");
             if(avsList==null) {
                avsList=new TwoDList(Application.StartupPath);
             }
@@ -70,7 +70,7 @@ namespace pspVideo9 {
                         
             sourcePathBox.Text=settings.GetOutputDir();
             myComputerPath.Text=settings.GetOutputDir();
-            txtSaveLoc.Text=settings.GetPspDir();
+            pspDriveCombo.Text=settings.GetPspDir();
             destPathLabel.Text=settings.GetPspDir();
             // An empty output folder falls back to a folder under the program directory, and the
             // browse path follows it.
@@ -81,8 +81,8 @@ namespace pspVideo9 {
             transcodeProfileCombo.Text=settings.GetDefaultProfile();
             pspProfileCombo.Text=settings.GetDefaultProfile();
             profileSelector.Text=settings.GetDefaultProfile();
-            startNum.Text=settings.GetVideoNumber();
-            txtAfterConvert.Text=settings.GetCopyFolder();
+            videoNumberBox.Text=settings.GetVideoNumber();
+            copyFolderCombo.Text=settings.GetCopyFolder();
             sourceFolderTypeBox.Text=settings.GetCopyFolder()+" Folder";
             destFolderTypeBox.Text=settings.GetCopyFolder()+" Folder";
             
@@ -118,9 +118,9 @@ namespace pspVideo9 {
             RunKeyRegistry runKey=new RunKeyRegistry();
             // The checkbox only reflects whether the run-key value exists, not what it holds.
             if(runKey.ReadValue("PSPVideo9")==null) {
-               chkWindowsExplorer.Checked=false;
+               startupCheck.Checked=false;
             } else {
-               chkWindowsExplorer.Checked=true;
+               startupCheck.Checked=true;
             }
                                                 
             //Loads Form width and Listview column width
@@ -137,17 +137,17 @@ namespace pspVideo9 {
                // Holds eleven comma-separated widths in the same order OnFormClosing writes them;
                // changing either list means changing both.
                string[] lv01Array=settings.GetColWidth().Split(',');
-               this.colHeaderProfile1.Width=Int32.Parse(lv01Array[0]);
-               this.colHeaderLength1.Width=Int32.Parse(lv01Array[1]);
-               this.colHeaderCurrent1.Width=Int32.Parse(lv01Array[2]);
-               this.colHeaderProfile2.Width=Int32.Parse(lv01Array[3]);
-               this.colHeaderDesc2.Width=Int32.Parse(lv01Array[4]);
-               this.colHeaderVBR2.Width=Int32.Parse(lv01Array[5]);
-               this.colHeaderAudio2.Width=Int32.Parse(lv01Array[6]);
-               this.input1.Width=Int32.Parse(lv01Array[7]);
-               this.input2.Width=Int32.Parse(lv01Array[8]);
-               this.output1.Width=Int32.Parse(lv01Array[9]);
-               this.output2.Width=Int32.Parse(lv01Array[10]);
+               this.queueFileColumn.Width=Int32.Parse(lv01Array[0]);
+               this.queueTitleColumn.Width=Int32.Parse(lv01Array[1]);
+               this.queueProfileColumn.Width=Int32.Parse(lv01Array[2]);
+               this.pcFileColumn.Width=Int32.Parse(lv01Array[3]);
+               this.pcSizeColumn.Width=Int32.Parse(lv01Array[4]);
+               this.pcTitleColumn.Width=Int32.Parse(lv01Array[5]);
+               this.pcDateColumn.Width=Int32.Parse(lv01Array[6]);
+               this.pspFileColumn.Width=Int32.Parse(lv01Array[7]);
+               this.pspSizeColumn.Width=Int32.Parse(lv01Array[8]);
+               this.pspTitleColumn.Width=Int32.Parse(lv01Array[9]);
+               this.pspDateColumn.Width=Int32.Parse(lv01Array[10]);
             }
                
             //Shows startup panel
@@ -160,7 +160,7 @@ namespace pspVideo9 {
                minimizeTimer.Tick+=new System.EventHandler(this.HideTimerTick);
                minimizeTimer.Start();
             }
-            lblVersion.Text=ug("aboutText3")+": 1.61";
+            versionLabel.Text=GetText("aboutText3")+": 1.61";
          } catch(Exception ex) {
             // Any failure during load is caught here, so settings read after the failing step keep
             // their designer defaults.
@@ -191,16 +191,16 @@ namespace pspVideo9 {
            }
            // The order here must match the indices read back in OnFormLoad, for example
            // "120,60,80,..." gives colHeaderProfile1 a width of 120.
-           lvWidth01=this.colHeaderProfile1.Width+","+this.colHeaderLength1.Width+","+this.colHeaderCurrent1.Width+","+this.colHeaderProfile2.Width+","+this.colHeaderDesc2.Width+","+this.colHeaderVBR2.Width+","+this.colHeaderAudio2.Width+","+this.input1.Width+","+this.input2.Width+","+this.output1.Width+","+this.output2.Width;
+           lvWidth01=this.queueFileColumn.Width+","+this.queueTitleColumn.Width+","+this.queueProfileColumn.Width+","+this.pcFileColumn.Width+","+this.pcSizeColumn.Width+","+this.pcTitleColumn.Width+","+this.pcDateColumn.Width+","+this.pspFileColumn.Width+","+this.pspSizeColumn.Width+","+this.pspTitleColumn.Width+","+this.pspDateColumn.Width;
            
            //Save all global variables
-           settings.SetValues(sourcePathBox.Text,transcodeProfileCombo.Text,startNum.Text,txtSaveLoc.Text,autoCopyCheck.Checked,autoCopyFolderBox.Text,
+           settings.SetValues(sourcePathBox.Text,transcodeProfileCombo.Text,videoNumberBox.Text,pspDriveCombo.Text,autoCopyCheck.Checked,autoCopyFolderBox.Text,
             autoQueueCheck.Checked,minutesOldBox.Text,autoQueueFolderBox.Text,pspPathBox.Text,dimension,lvWidth01,languageBox.Text,
-            txtAfterConvert.Text);
+            copyFolderCombo.Text);
            //Store all settings
            Settings.SaveToFolder(Application.StartupPath,settings);
            //Store all profiles
-           profileList.aj();  
+           ProfileStore.SaveProfiles(true);  
         } catch(Exception ex) {
            MessageBox.Show("PSP Video 9 failed to close.\nPlease report this error and try reinstalling PSP Video 9.\n"+ex,"PSP Video 9",MessageBoxButtons.OK,MessageBoxIcon.Error);
         }     
@@ -218,12 +218,12 @@ namespace pspVideo9 {
          int formWidth=this.Size.Width-8;
          // Splits the width between input and output groups; for example a width of 808 gives 800,
          // so each group is 392 wide.
-         this.grpInput.Width=formWidth/2-8;
+         this.pcCopyPanel.Width=formWidth/2-8;
          // Both groups keep 144 pixels of the panel height free for the controls below them.
-         this.grpInput.Height=this.frmManual.Height-144;
-         this.grpOutput.Location=new System.Drawing.Point(this.grpInput.Width+8,this.grpOutput.Location.Y);
-         this.grpOutput.Width=formWidth/2-8;
-         this.grpOutput.Height=this.frmManual.Height-144;
+         this.pcCopyPanel.Height=this.copyPanel.Height-144;
+         this.pspCopyPanel.Location=new System.Drawing.Point(this.pcCopyPanel.Width+8,this.pspCopyPanel.Location.Y);
+         this.pspCopyPanel.Width=formWidth/2-8;
+         this.pspCopyPanel.Height=this.copyPanel.Height-144;
       }             
 
       private void FillProfileCombo(ListControl lc, Hashtable ht) {
@@ -284,16 +284,16 @@ namespace pspVideo9 {
          }
          syncMode=frameIndex;
          //Hide all
-         this.frmAutoMonitor.Visible=false;
-         this.frmManual.Visible=false;
-         this.frmAdvanced.Visible=false;
-         this.frmStartup.Visible=false;
+         this.convertPanel.Visible=false;
+         this.copyPanel.Visible=false;
+         this.setupPanel.Visible=false;
+         this.aboutPanel.Visible=false;
          switch (syncMode) {
          // An unknown index leaves every panel hidden.
          default:
             return;
          case 0:
-            this.frmAutoMonitor.Visible=true;
+            this.convertPanel.Visible=true;
             break;
          case 1:
             // The file lists and disk usage are refreshed each time this panel is shown, so they
@@ -301,13 +301,13 @@ namespace pspVideo9 {
             RefreshFileList(0,myComputerPath.Text);
             RefreshFileList(1,destPathLabel.Text);
             UpdateDiskUsage();
-            this.frmManual.Visible=true;
+            this.copyPanel.Visible=true;
             break;
          case 2:
-            this.frmAdvanced.Visible=true;
+            this.setupPanel.Visible=true;
             break;
          case 3:
-            this.frmStartup.Visible=true;
+            this.aboutPanel.Visible=true;
             break;
          }
       }
@@ -326,18 +326,18 @@ namespace pspVideo9 {
          if(queueList.SelectedItems.Count==0) {
             return;
          }
-         grpMonitor.Text=ug("convertGroup3");
-         convertBtn.Text=ug("convertButton5");
-         txtApplyOutput.Text=queueList.SelectedItems[0].SubItems[1].Text;
+         editJobGroup.Text=GetText("convertGroup3");
+         applyJobButton.Text=GetText("convertButton5");
+         jobTitleBox.Text=queueList.SelectedItems[0].SubItems[1].Text;
          pspProfileCombo.Text=queueList.SelectedItems[0].SubItems[2].Text;
-         applyBtn.Enabled=true;
-         grpMonitor.Enabled=true;
+         removeQueueButton.Enabled=true;
+         editJobGroup.Enabled=true;
       }
          
       private void OnAddFilesClick(object sender, System.EventArgs e) {
          OpenFileDialog openConvertFolder=new OpenFileDialog();
          openConvertFolder.Filter="Media Files|*.avi;*.mpg;*.wmv;*.wma;*.asf;*.vob;*.mov;*.tivo;*.avs;|AVI Files|*.avi|MPEG Files|*.mpg|WMV Files|*.wmv;*.wma;*.asf;|VOB Files|*.vob|QuickTime Files|*.mov|TivoToGo Files|*.tivo|AviSynth Files|*.avs|All Files|*.*";   
-         openConvertFolder.Title=ug("convertOpenDlgTitle");
+         openConvertFolder.Title=GetText("convertOpenDlgTitle");
          openConvertFolder.Multiselect=true;
          if(openConvertFolder.ShowDialog()==DialogResult.OK) {
             
@@ -346,11 +346,11 @@ namespace pspVideo9 {
 
             if(convertFiles.Length==1) {
                //Checks file extensions
-               string cFile=profileList.ai(transcodeProfileCombo.Text).ej();
+               string cFile=ProfileStore.GetProfile(transcodeProfileCombo.Text).GetAvsFile();
                // A script template registered for the input extension wraps the file in an
                // AviSynth script; a script set on the profile takes precedence over it.
-               if(avsList.c4d7251e0a5e0f0b(GetFileExtension(openConvertFolder.FileName))!=null) {
-                  string asfScript=Application.StartupPath+"\\avs\\"+avsList.c4d7251e0a5e0f0b(GetFileExtension(openConvertFolder.FileName)).cw();
+               if(avsList.Find(GetFileExtension(openConvertFolder.FileName))!=null) {
+                  string asfScript=Application.StartupPath+"\\avs\\"+avsList.Find(GetFileExtension(openConvertFolder.FileName)).GetText();
                   if(cFile!=""&&cFile!=null) {
                      asfScript=cFile;
                   }
@@ -386,9 +386,9 @@ namespace pspVideo9 {
             int i=0;
             if(queueMode==0) {
                //Checks file extensions
-               string cFile=profileList.ai(transcodeProfileCombo.Text).ej();
-               if(avsList.c4d7251e0a5e0f0b(GetFileExtension(convertFiles[0]))!=null) {
-                  string asfScript=Application.StartupPath+"\\avs\\"+avsList.c4d7251e0a5e0f0b(GetFileExtension(convertFiles[0])).cw();
+               string cFile=ProfileStore.GetProfile(transcodeProfileCombo.Text).GetAvsFile();
+               if(avsList.Find(GetFileExtension(convertFiles[0]))!=null) {
+                  string asfScript=Application.StartupPath+"\\avs\\"+avsList.Find(GetFileExtension(convertFiles[0])).GetText();
                   if(cFile!=""&&cFile!=null) {
                      asfScript=cFile;
                   }
@@ -406,9 +406,9 @@ namespace pspVideo9 {
             }            
             for(int x=i;x<convertFiles.Length;x++) {
                //Checks file extensions
-               string cFile=profileList.ai(transcodeProfileCombo.Text).ej();
-               if(avsList.c4d7251e0a5e0f0b(GetFileExtension(convertFiles[x]))!=null) {
-                  string asfScript=Application.StartupPath+"\\avs\\"+avsList.c4d7251e0a5e0f0b(GetFileExtension(convertFiles[x])).cw();
+               string cFile=ProfileStore.GetProfile(transcodeProfileCombo.Text).GetAvsFile();
+               if(avsList.Find(GetFileExtension(convertFiles[x]))!=null) {
+                  string asfScript=Application.StartupPath+"\\avs\\"+avsList.Find(GetFileExtension(convertFiles[x])).GetText();
                   if(cFile!=""&&cFile!=null) {
                      asfScript=cFile;
                   }
@@ -434,68 +434,68 @@ namespace pspVideo9 {
       
       private void OnRemoveQueueItemClick(object sender, System.EventArgs e) {
          // Assumes an item is selected; with no selection, SelectedItems[0] throws.
-         DialogResult result=MessageBox.Show(ug("convertMsgBoxText2")+queueList.SelectedItems[0].Text, ug("convertMsgBoxTitle2"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+         DialogResult result=MessageBox.Show(GetText("convertMsgBoxText2")+queueList.SelectedItems[0].Text, GetText("convertMsgBoxTitle2"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
          if(result==DialogResult.Yes) {
             queueList.Items.Remove(queueList.SelectedItems[0]);
             // Clearing the flag when the queue empties lets OnFormClosing skip its quit prompt.
             if(queueList.Items.Count==0) {
                queuedAnything=false;
             }
-            applyBtn.Enabled=false;
+            removeQueueButton.Enabled=false;
             pspProfileCombo.Text=settings.GetDefaultProfile();
-            grpMonitor.Enabled=false;
+            editJobGroup.Enabled=false;
          }
       }
       
       private void OnBrowseSourceClick(object sender, System.EventArgs e) {
-         grpMonitor.Text=ug("convertGroup4");
-         convertBtn.Text=ug("convertButton6");
-         txtApplyOutput.Text="";
+         editJobGroup.Text=GetText("convertGroup4");
+         applyJobButton.Text=GetText("convertButton6");
+         jobTitleBox.Text="";
          pspProfileCombo.Text=transcodeProfileCombo.Text;
-         grpMonitor.Enabled=true;   
+         editJobGroup.Enabled=true;   
          OpenFileDialog openp9Folder=new OpenFileDialog();
          openp9Folder.Filter="Media Files|*.avi;*.mpg;*.wmv;*.wma;*.asf;*.vob;*.mov;*.tivo;*.avs;|AVI Files|*.avi|MPEG Files|*.mpg|WMV Files|*.wmv;*.wma;*.asf;|VOB Files|*.vob|QuickTime Files|*.mov|TivoToGo Files|*.tivo|AviSynth Files|*.avs|All Files|*.*";
-         openp9Folder.Title=ug("convertOpenDlgTitle");
+         openp9Folder.Title=GetText("convertOpenDlgTitle");
          if(openp9Folder.ShowDialog()==DialogResult.OK) {
-            convertNFile.Text=openp9Folder.FileName;
-            txtApplyOutput.Text=GetFileName(convertNFile.Text).Substring(0,GetFileName(convertNFile.Text).Length-4);
+            jobFileNameLabel.Text=openp9Folder.FileName;
+            jobTitleBox.Text=GetFileName(jobFileNameLabel.Text).Substring(0,GetFileName(jobFileNameLabel.Text).Length-4);
          }
       }
       
       private void OnConvertButtonClick(object sender, System.EventArgs e) {
          // The button caption chooses the mode, so it is compared with the same localized strings
          // that set it; apply edits to a queued item, or convert a browsed file.
-         if(convertBtn.Text==ug("convertButton5")) {
+         if(applyJobButton.Text==GetText("convertButton5")) {
             if(queueList.SelectedItems.Count==0 || queueList.Items.Count==0) {
                pspProfileCombo.Text=settings.GetDefaultProfile();
-               grpMonitor.Enabled=false;
+               editJobGroup.Enabled=false;
                return;
             }
             // Subitem 1 holds the output name and subitem 2 the profile, matching the order items
             // are built in.
-            queueList.SelectedItems[0].SubItems[1].Text=txtApplyOutput.Text;
+            queueList.SelectedItems[0].SubItems[1].Text=jobTitleBox.Text;
             queueList.SelectedItems[0].SubItems[2].Text=pspProfileCombo.Text;
             return;
          }
-         if(convertBtn.Text==ug("convertButton6")) {
+         if(applyJobButton.Text==GetText("convertButton6")) {
             //Checks file extensions
-            string cFile=profileList.ai(pspProfileCombo.Text).ej();
-            if(avsList.c4d7251e0a5e0f0b(GetFileExtension(convertNFile.Text))!=null) {
-               string asfScript=Application.StartupPath+"\\avs\\"+avsList.c4d7251e0a5e0f0b(GetFileExtension(convertNFile.Text)).cw();
+            string cFile=ProfileStore.GetProfile(pspProfileCombo.Text).GetAvsFile();
+            if(avsList.Find(GetFileExtension(jobFileNameLabel.Text))!=null) {
+               string asfScript=Application.StartupPath+"\\avs\\"+avsList.Find(GetFileExtension(jobFileNameLabel.Text)).GetText();
                if(cFile!=""&&cFile!=null) {
                   asfScript=cFile;
                }
-               AviSynthScriptWriter filePXRuntime=new AviSynthScriptWriter(convertNFile.Text,asfScript);
-               convertNFile.Text=filePXRuntime.cu();
+               AviSynthScriptWriter filePXRuntime=new AviSynthScriptWriter(jobFileNameLabel.Text,asfScript);
+               jobFileNameLabel.Text=filePXRuntime.cu();
             } else if(cFile!=""&&cFile!=null) {
-               AviSynthScriptWriter filePXRuntime=new AviSynthScriptWriter(convertNFile.Text,cFile);
-               convertNFile.Text=filePXRuntime.cu();
+               AviSynthScriptWriter filePXRuntime=new AviSynthScriptWriter(jobFileNameLabel.Text,cFile);
+               jobFileNameLabel.Text=filePXRuntime.cu();
             }
          
             if(queueMode!=0) {
-               AppendLog("*** Queueing: "+convertNFile.Text);
-               ListViewItem lvMonitorItems=new System.Windows.Forms.ListViewItem(convertNFile.Text);
-               ListViewItem.ListViewSubItem input=new System.Windows.Forms.ListViewItem.ListViewSubItem(lvMonitorItems,txtApplyOutput.Text);
+               AppendLog("*** Queueing: "+jobFileNameLabel.Text);
+               ListViewItem lvMonitorItems=new System.Windows.Forms.ListViewItem(jobFileNameLabel.Text);
+               ListViewItem.ListViewSubItem input=new System.Windows.Forms.ListViewItem.ListViewSubItem(lvMonitorItems,jobTitleBox.Text);
                ListViewItem.ListViewSubItem output=new System.Windows.Forms.ListViewItem.ListViewSubItem(lvMonitorItems,pspProfileCombo.Text);
                lvMonitorItems.SubItems.Add(input);
                lvMonitorItems.SubItems.Add(output);
@@ -503,16 +503,16 @@ namespace pspVideo9 {
                queuedAnything=true;
             } else {
                AppendLog("*** Queue Empty");
-               AppendLog("*** Transcoding: "+convertNFile.Text);
+               AppendLog("*** Transcoding: "+jobFileNameLabel.Text);
                // Here the output name comes from the text box, so the user can rename it before
                // converting.
-               StartConversion(convertNFile.Text,txtApplyOutput.Text,pspProfileCombo.Text);
+               StartConversion(jobFileNameLabel.Text,jobTitleBox.Text,pspProfileCombo.Text);
             }
-            grpMonitor.Text=ug("convertGroup3");
-            txtApplyOutput.Text="";
+            editJobGroup.Text=GetText("convertGroup3");
+            jobTitleBox.Text="";
             pspProfileCombo.Text=settings.GetDefaultProfile();
-            convertBtn.Text=ug("convertButton5");
-            grpMonitor.Enabled=false;
+            applyJobButton.Text=GetText("convertButton5");
+            editJobGroup.Enabled=false;
          }
       }
       
@@ -526,10 +526,10 @@ namespace pspVideo9 {
          queueMode=1;
          // The counter is read, handed to the job, then advanced, so each job gets a distinct
          // number; a non-numeric value throws.
-         int convertI=Int32.Parse(startNum.Text);
-         conversionTasks=new TranscodeJob(inFile,outFile,csCombo,convertI,sourcePathBox.Text,Application.StartupPath+"\\temp");
+         int convertI=Int32.Parse(videoNumberBox.Text);
+         Encoder=new TranscodeJob(inFile,outFile,csCombo,convertI,sourcePathBox.Text,Application.StartupPath+"\\temp");
          convertI++;
-         startNum.Text=convertI.ToString();
+         videoNumberBox.Text=convertI.ToString();
          
          StartPass();
       }  
@@ -543,21 +543,21 @@ namespace pspVideo9 {
          // counts the queue.
          if(queueList.Items.Count==0) {
             queuedAnything=false;
-            grpMonitor.Text=ug("convertGroup3");
-            txtApplyOutput.Text="";
+            editJobGroup.Text=GetText("convertGroup3");
+            jobTitleBox.Text="";
             pspProfileCombo.Text=settings.GetDefaultProfile();
-            convertBtn.Text=ug("convertButton5");
-            grpMonitor.Enabled=false;            
+            applyJobButton.Text=GetText("convertButton5");
+            editJobGroup.Enabled=false;            
          }
       }
       
       private void UpdateTranscodeStats(string message,string sAvgFPS) {
          this.titleLabel.Text=message;
-         this.frameLabel.Text=ug("transStats1");
-         this.sizeLabel.Text=ug("transStats2");
-         this.timeLabel.Text=ug("transStats3");
-         this.bitrateLabel.Text=ug("transStats4");
-         this.fpsText.Text=ug("transStats5")+" "+sAvgFPS;
+         this.frameLabel.Text=GetText("transStats1");
+         this.sizeLabel.Text=GetText("transStats2");
+         this.timeLabel.Text=GetText("transStats3");
+         this.bitrateLabel.Text=GetText("transStats4");
+         this.locationLabel.Text=GetText("transStats5")+" "+sAvgFPS;
       }
 
       private string GetFileExtension(string fileName) {
@@ -570,7 +570,7 @@ namespace pspVideo9 {
       }
       
       private void OnCancelConversionClick(object sender, System.EventArgs e) {
-         DialogResult result=MessageBox.Show(ug("convertMsgBoxText1"),ug("convertMsgBoxTitle1"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+         DialogResult result=MessageBox.Show(GetText("convertMsgBoxText1"),GetText("convertMsgBoxTitle1"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
          if(result==DialogResult.Yes) {
             // Cancel is only sent when a job object exists; answering Yes otherwise does nothing.
             if(currentJob!=null) {

@@ -22,32 +22,32 @@ namespace pspVideo9
 				case 1:
 					// The profile is looked up again by name on every first pass, so edits saved
 					// in the profile editor apply to the next file encoded.
-					Encoder.SetProfile(ProfileStore.GetProfile(Encoder.GetProfileName()));
+					Encoder.SetProfile(ProfileStore.GetProfile(Encoder.GetProfileKey()));
 					if(Encoder.GetPasses() == 1)
 					{
-						UpdateTranscodeStats(Translate("transTitle9"), Encoder.GetOutputFile());
+						UpdateTranscodeStats(GetText("transTitle9"), Encoder.GetOutputPath());
 					}
 					else
 					{
-						UpdateTranscodeStats(Translate("transTitle5"), Encoder.GetOutputFile());
+						UpdateTranscodeStats(GetText("transTitle5"), Encoder.GetOutputPath());
 					}
 
 					fileloc = Application.StartupPath + "\\apps\\ffmpeg.exe";
-					args = Encoder.GetArguments(1);
+					args = Encoder.BuildCommandForStep(1);
 
 					break;
 				case 2:
-					UpdateTranscodeStats(Translate("transTitle6"), Encoder.GetOutputFile());
+					UpdateTranscodeStats(GetText("transTitle6"), Encoder.GetOutputPath());
 
 					fileloc = Application.StartupPath + "\\apps\\ffmpeg.exe";
-					args = Encoder.GetArguments(2);									
+					args = Encoder.BuildCommandForStep(2);									
 
 					break;
 				case 3:
-					titleLabel.Text = Translate("transTitle2");
+					titleLabel.Text = GetText("transTitle2");
 
 					fileloc = Application.StartupPath + "\\apps\\ffmpeg.exe";
-					args = Encoder.GetArguments(3);
+					args = Encoder.BuildCommandForStep(3);
 					break;
 				default:
 					queueMode = 0;
@@ -104,7 +104,7 @@ namespace pspVideo9
 							// the system locale uses a comma as its decimal separator.
 							CultureInfo provider = new CultureInfo("en-US");
 							NumberFormatInfo decsep = provider.NumberFormat;
-							Encoder.SetTotalSeconds(double.Parse(y[1].Trim(), decsep) * 60.0 * 60.0 + double.Parse(y[2], decsep) * 60.0 + double.Parse(y[3], decsep));
+							Encoder.SetDurationMs((int)((double.Parse(y[1].Trim(), decsep) * 60.0 * 60.0 + double.Parse(y[2], decsep) * 60.0 + double.Parse(y[3], decsep)) * 1000.0));
 						}
 						catch(System.Exception)
 						{
@@ -115,19 +115,19 @@ namespace pspVideo9
 
 							// If parsing fails, the total falls back to 108000 seconds (30 hours).
 							// Progress then stays near 0% instead of throwing or dividing by zero.
-							Encoder.SetTotalSeconds(108000);
+							Encoder.SetDurationMs(108000 * 1000);
 						}
 
 						if(verboseLogCheck.Checked)
 						{
-							logBox.Text = logBox.Text + "Total Seconds: " + Encoder.GetTotalSeconds().ToString() + Environment.NewLine;
+							logBox.Text = logBox.Text + "Total Seconds: " + Encoder.GetDurationSeconds().ToString() + Environment.NewLine;
 						}
 					}
 					else if(e.Line.StartsWith("frame"))
 					{
 						if(titleLabel.Text.StartsWith("Starting"))
 						{
-							titleLabel.Text = Encoder.GetPassTitle(queueMode);
+							titleLabel.Text = Encoder.BuildProgressMessage(queueMode);
 						}
 
 						// Progress lines are split on '='. The trims below remove a fixed number
@@ -143,12 +143,12 @@ namespace pspVideo9
 							y[3] = y[3].Substring(0, y[3].Length - 4);
 							y[4] = y[4].Substring(0, y[4].Length - 7);
 
-							frameLabel.Text = Translate("transStats1") + " " + y[1].Trim();
+							frameLabel.Text = GetText("transStats1") + " " + y[1].Trim();
 							// OnJobPassComplete reads the file size back out of sizeLabel's text,
 							// so this label format and that parsing have to stay in step.
-							sizeLabel.Text = Translate("transStats2") + " " + y[3].Trim();
-							timeLabel.Text = Translate("transStats3") + " " + y[4].Trim() + "s";
-							bitrateLabel.Text = Translate("transStats4") + " " + y[5].Trim();
+							sizeLabel.Text = GetText("transStats2") + " " + y[3].Trim();
+							timeLabel.Text = GetText("transStats3") + " " + y[4].Trim() + "s";
+							bitrateLabel.Text = GetText("transStats4") + " " + y[5].Trim();
 
 							CultureInfo provider = new CultureInfo("en-US");
 							NumberFormatInfo decsep = provider.NumberFormat;
@@ -164,16 +164,16 @@ namespace pspVideo9
 							// the value is outside its range, for instance when the time runs past
 							// the total. That exception is caught below and only logged, so the
 							// bar keeps its previous value.
-							progressBar.Value = (int)((d / Encoder.GetTotalSeconds()) * 100.0);
+							progressBar.Value = (int)((d / Encoder.GetDurationSeconds()) * 100.0);
 							
-							string status = "Converting: " + Encoder.GetInputFile() + " - " + progressBar.Value.ToString() + "%";
+							string status = "Converting: " + Encoder.GetSourceFileName() + " - " + progressBar.Value.ToString() + "%";
 							if(titleLabel.Text.EndsWith("(Pass 1)"))
 							{
-								status = status + Translate("transTitle3");
+								status = status + GetText("transTitle3");
 							}
 							else if(titleLabel.Text.EndsWith("(Pass 2)"))
 							{
-								status = status + Translate("transTitle4");
+								status = status + GetText("transTitle4");
 							}
 							// NotifyIcon.Text throws an ArgumentException above 63 characters, so
 							// a long input path makes this line throw. That goes into the same
@@ -195,23 +195,23 @@ namespace pspVideo9
 			//Handle Errors
 			if(e.Line.StartsWith("A>Unsupported codec"))
 			{
-				UpdateTranscodeStats(Translate("transError2"), "");
+				UpdateTranscodeStats(GetText("transError2"), "");
 			}
 			else if(e.Line.StartsWith("A>[psp @ 0x410dd0]PSP mode need width*height < 76800"))
 			{
-				UpdateTranscodeStats(Translate("transError3"), "");
+				UpdateTranscodeStats(GetText("transError3"), "");
 			}
 			else if(e.Line.StartsWith("A>[psp @ 0x410dd0]PSP mode need one video and one audio stream"))
 			{
-				UpdateTranscodeStats(Translate("transError4"), "");
+				UpdateTranscodeStats(GetText("transError4"), "");
 			}
 			else if(e.Line.StartsWith("A>[mov,mp4,m4a,3gp,3g2 @ 0x40d860]mov: header not found !!!"))
 			{
-				UpdateTranscodeStats(Translate("transError5"), "");
+				UpdateTranscodeStats(GetText("transError5"), "");
 			}
 			else if(e.Line.StartsWith("A>[avs @ 0x410dd0]failed to load Avisynth : Cannot load avisynth.dll"))
 			{
-				UpdateTranscodeStats(Translate("transError6"), "");
+				UpdateTranscodeStats(GetText("transError6"), "");
 			}
 		}
 
@@ -232,7 +232,7 @@ namespace pspVideo9
 						// 2-character unit suffix. This assumes the translated prefix is exactly
 						// 10 characters long, for example "Filesize: 1234kB" gives 1234. Any other
 						// length makes int.Parse throw, and nothing here catches it.
-						Encoder.SetFileSize(int.Parse(sizeLabel.Text.Substring(10, sizeLabel.Text.Length - 12)));
+						Encoder.SetEstimatedSize(int.Parse(sizeLabel.Text.Substring(10, sizeLabel.Text.Length - 12)));
 						if(Encoder.GetPasses() == 1)
 						{
 							queueMode = 3;
@@ -252,7 +252,7 @@ namespace pspVideo9
 				case 2:					
 					if(sizeLabel.Text != "Filesize:")
 					{
-						Encoder.SetFileSize(int.Parse(sizeLabel.Text.Substring(10, sizeLabel.Text.Length - 12)));
+						Encoder.SetEstimatedSize(int.Parse(sizeLabel.Text.Substring(10, sizeLabel.Text.Length - 12)));
 					    queueMode = 3;
                     }
 					else
@@ -289,9 +289,9 @@ namespace pspVideo9
 			// An error message set earlier, such as an unsupported codec, is left in place. The
 			// generic failure text only replaces a title that does not already start with
 			// transTitle8.
-			if(!titleLabel.Text.StartsWith(Translate("transTitle8")))
+			if(!titleLabel.Text.StartsWith(GetText("transTitle8")))
 			{
-				UpdateTranscodeStats(Translate("transError1"), "");
+				UpdateTranscodeStats(GetText("transError1"), "");
 			}
 
 			progressBar.Value = 0;
@@ -302,31 +302,31 @@ namespace pspVideo9
 			{
 				if(verboseLogCheck.Checked)
 				{
-					logBox.Text = logBox.Text + "*** Deleting: " + Encoder.GetOutputFile() + Environment.NewLine;
+					logBox.Text = logBox.Text + "*** Deleting: " + Encoder.GetOutputPath() + Environment.NewLine;
 				}
 
-				File.Delete(Encoder.GetOutputFile());
+				File.Delete(Encoder.GetOutputPath());
 
 				if(Encoder.GetPasses() == 2)
 				{
 					if(verboseLogCheck.Checked)
 					{
-						logBox.Text = logBox.Text + "*** Deleting: " + Encoder.GetOutputFile().Substring(0, Encoder.GetOutputFile().Length - 4) + "-0.log" + Environment.NewLine;
+						logBox.Text = logBox.Text + "*** Deleting: " + Encoder.GetOutputPath().Substring(0, Encoder.GetOutputPath().Length - 4) + "-0.log" + Environment.NewLine;
 					}
 
 					// Two-pass encoding leaves a stats file named after the output minus its
 					// 4-character extension, for example "clip.mp4" gives "clip-0.log". It also
 					// leaves files starting with "xvidff" in the output directory.
-					File.Delete(Encoder.GetOutputFile().Substring(0, Encoder.GetOutputFile().Length - 4) + "-0.log");
+					File.Delete(Encoder.GetOutputPath().Substring(0, Encoder.GetOutputPath().Length - 4) + "-0.log");
 
-					string[] logFiles = Directory.GetFiles(Encoder.GetOutputDirectory(), "xvidff*");				
+					string[] logFiles = Directory.GetFiles(Encoder.GetOutputDir(), "xvidff*");				
 					foreach(string file in logFiles)
 					{
 						if(verboseLogCheck.Checked)
 						{
 							// Directory.GetFiles returns full paths, so this log line shows the
 							// directory twice. Only the message is affected, not the deletion.
-							logBox.Text = logBox.Text + "*** Deleting: " + Encoder.GetOutputDirectory() + "\\" + file + Environment.NewLine;
+							logBox.Text = logBox.Text + "*** Deleting: " + Encoder.GetOutputDir() + "\\" + file + Environment.NewLine;
 						}
 
 						File.Delete(file);
@@ -361,20 +361,20 @@ namespace pspVideo9
             {
                 if (verboseLogCheck.Checked)
                 {
-                    logBox.Text = logBox.Text + "*** Deleting: " + Encoder.GetOutputFile().Substring(0, Encoder.GetOutputFile().Length - 4) + "-0.log" + Environment.NewLine;
+                    logBox.Text = logBox.Text + "*** Deleting: " + Encoder.GetOutputPath().Substring(0, Encoder.GetOutputPath().Length - 4) + "-0.log" + Environment.NewLine;
                 }
 
                 try
                 {
-                    File.Delete(Encoder.GetOutputFile().Substring(0, Encoder.GetOutputFile().Length - 4) + "-0.log");
+                    File.Delete(Encoder.GetOutputPath().Substring(0, Encoder.GetOutputPath().Length - 4) + "-0.log");
 
-                    string[] logFiles = Directory.GetFiles(Encoder.GetOutputDirectory(), "xvidff*");
+                    string[] logFiles = Directory.GetFiles(Encoder.GetOutputDir(), "xvidff*");
                     foreach (string file in logFiles)
                     {
                         File.Delete(file);
                         if (verboseLogCheck.Checked)
                         {
-                            logBox.Text = logBox.Text + "*** Deleting: " + Encoder.GetOutputDirectory() + "\\" + file + Environment.NewLine;
+                            logBox.Text = logBox.Text + "*** Deleting: " + Encoder.GetOutputDir() + "\\" + file + Environment.NewLine;
                         }
                     }
                 }
@@ -391,7 +391,7 @@ namespace pspVideo9
             // finished encode is still reported as done.
             try
             {
-                MsvTags se = new MsvTags(Encoder.GetOutputFile());
+                MsvTags se = new MsvTags(Encoder.GetOutputPath());
 
                 try
                 {
@@ -411,13 +411,13 @@ namespace pspVideo9
             }
 
             //Alert the user that the conversion is finished
-            UpdateTranscodeStats(Translate("transTitle7"), "");
+            UpdateTranscodeStats(GetText("transTitle7"), "");
             progressBar.Value = 0;
             RefreshFileList(0, myComputerPath.Text);
 
             if (autoCopyCheck.Checked)
             {
-                QueueFileForCopy(Encoder.GetCopyFile());
+                QueueFileForCopy(Encoder.GetOutputFileName());
             }
 
             if (queuedAnything)
@@ -432,7 +432,7 @@ namespace pspVideo9
 
 		private void LoadSelectedProfile(object sender, System.EventArgs e)
 		{
-			string xmp = (string)profileList2.SelectedItem;
+			string xmp = (string)profileList.SelectedItem;
 
 			if(xmp == null)
 			{
@@ -442,24 +442,24 @@ namespace pspVideo9
 			Profile sf = ProfileStore.GetProfile(xmp);
 
 			profileNameBox.Text = sf.getName();
-            formatBox.Text = sf.GetMode();
+            modeCombo.Text = sf.GetMode();
 
-            if (formatBox.Text.EndsWith("FQ-VBR"))
+            if (modeCombo.Text.EndsWith("FQ-VBR"))
             {
-                qualityLabel.Text = Translate("proText7");
-                qualityBox.Text = sf.GetQscale().ToString();
+                videoBitrateLabel.Text = GetText("proText7");
+                videoBitrateCombo.Text = sf.GetQscale().ToString();
             }
             else
             {
-                qualityLabel.Text = Translate("proGroup3");
-                qualityBox.Text = sf.GetVideoBitrate().ToString() + " kbps";
+                videoBitrateLabel.Text = GetText("proGroup3");
+                videoBitrateCombo.Text = sf.GetVideoBitrate().ToString() + " kbps";
             }
 
 			// The widthBox and heightBox controls hold the profile's min and max rates, and
 			// SaveProfile passes them back in the same slots. The crop boxes are also loaded from
 			// differently named getters. Keep both directions in step when changing any of these.
-			widthBox.Text = sf.GetMinRate().ToString();
-			heightBox.Text = sf.GetMaxRate().ToString();
+			minRateBox.Text = sf.GetMinRate().ToString();
+			maxRateBox.Text = sf.GetMaxRate().ToString();
 			resolutionBox.Text = sf.GetResolution();
 
 			CultureInfo provider = new CultureInfo("en-US");
@@ -471,22 +471,22 @@ namespace pspVideo9
 			
 			if(sf.GetPasses() == 1)
 			{
-				channelsBox.Text = "One";
+				passesCombo.Text = "One";
 			}
 			else
 			{
-				channelsBox.Text = "Two";
+				passesCombo.Text = "Two";
 			}
 			
-			audioBitrateBox2.Text =  sf.GetAudioBitrate().ToString() + " kbps";
+			profileAudioBitrateBox.Text =  sf.GetAudioBitrate().ToString() + " kbps";
 			
 			if(sf.GetAudioChannels() == 1)
 			{
-				stereoBox.Text =  "Mono";
+				channelsCombo.Text =  "Mono";
 			}
 			else
 			{
-				stereoBox.Text =  "Stereo";
+				channelsCombo.Text =  "Stereo";
 			}
 			
 			volumeBox.Text = sf.GetVolume() + "%";
@@ -505,14 +505,14 @@ namespace pspVideo9
 
 			sampleRateBox.Text = sf.GetSampleRate() + " Hz";			
 			extraArgsBox.Text = sf.GetCustomFlags();			
-			useAviSynthCheckBox.Checked = sf.IsCropEnabled();
-			settingsGroup.Enabled = useAviSynthCheckBox.Checked;
+			cropCheck.Checked = sf.IsCropEnabled();
+			settingsGroup.Enabled = cropCheck.Checked;
 			cropLeftBox.Value = sf.GetCropTop();
 			cropTopBox.Value = sf.GetCropBottom();
 			cropRightBox.Value = sf.GetCropLeft();
 			cropBottomBox.Value = sf.GetCropRight();
 			avisynthPathBox.Text = sf.GetAvsFile();
-			saveButton.Enabled = true;
+			removeProfileButton.Enabled = true;
 
 			// Edit mode 2 means editing an existing profile, 1 means a new one and 0 means idle.
 			// SaveProfile branches on this value.
@@ -522,28 +522,28 @@ namespace pspVideo9
 		private void NewProfile(object sender, System.EventArgs e)
 		{
             ProfileStore.SetEditMode(1);            
-            saveButton.Enabled = false;
+            removeProfileButton.Enabled = false;
 
             profileNameBox.Text = "";
-            widthBox.Text = "0";
-            heightBox.Text = "0";
+            minRateBox.Text = "0";
+            maxRateBox.Text = "0";
 		}
 
 		private void DeleteProfile(object sender, System.EventArgs e)
 		{
             // Deleting the last profile is refused, so the profile combos always have at least one
             // entry.
-            if (profileList2.Items.Count == 1)
+            if (profileList.Items.Count == 1)
             {
-			    MessageBox.Show(Translate("proMsgBoxText1"), "PSP Video 9", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			    MessageBox.Show(GetText("proMsgBoxText1"), "PSP Video 9", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			    return;
             }
 
-			DialogResult res = MessageBox.Show(Translate("proMsgBoxText2") + profileList2.SelectedItem, "Confirm Profile Delete", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+			DialogResult res = MessageBox.Show(GetText("proMsgBoxText2") + profileList.SelectedItem, "Confirm Profile Delete", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 			if(res == DialogResult.Yes)
 			{
-				saveButton.Enabled = false;
-				ProfileStore.RemoveProfile(profileList2.SelectedItem);
+				removeProfileButton.Enabled = false;
+				ProfileStore.RemoveProfile(profileList.SelectedItem);
 				RefreshProfileLists();
 				ProfileStore.SetEditMode(0);
 			}
@@ -560,20 +560,20 @@ namespace pspVideo9
 			{
 				Profile s = new Profile();
 				
-				s.SetValues(profileNameBox.Text, formatBox.Text, qualityBox.Text, widthBox.Text, heightBox.Text, resolutionBox.Text, fpsBox.Text, channelsBox.Text, audioBitrateBox2.Text, stereoBox.Text, volumeBox.Text, sampleRateBox.Text, useAviSynthCheckBox.Checked, cropLeftBox.Text, cropTopBox.Text, cropRightBox.Text, cropBottomBox.Text, extraArgsBox.Text, avisynthPathBox.Text);
+				s.SetValues(profileNameBox.Text, modeCombo.Text, videoBitrateCombo.Text, minRateBox.Text, maxRateBox.Text, resolutionBox.Text, fpsBox.Text, passesCombo.Text, profileAudioBitrateBox.Text, channelsCombo.Text, volumeBox.Text, sampleRateBox.Text, cropCheck.Checked, cropLeftBox.Text, cropTopBox.Text, cropRightBox.Text, cropBottomBox.Text, extraArgsBox.Text, avisynthPathBox.Text);
 				ProfileStore.AddProfile(s);
 				
 				RefreshProfileLists();
-				profileList2.Text = s.getName();
-				saveButton.Enabled = false;
+				profileList.Text = s.getName();
+				removeProfileButton.Enabled = false;
 			}
 			else if(ProfileStore.GetEditMode() == 2)
 			{
 				// The old name is removed and the profile re-added under the new name before its
 				// values are set. SetValues then updates that same object, which is persisted by
 				// SaveProfiles.
-				Profile s = ProfileStore.GetProfile(profileList2.SelectedItem);
-				profileList2.Items.Remove(profileList2.SelectedItem);
+				Profile s = ProfileStore.GetProfile(profileList.SelectedItem);
+				profileList.Items.Remove(profileList.SelectedItem);
 				if(profileNameBox.Text != s.getName())
 				{
 					ProfileStore.RemoveProfile(s.getName());
@@ -581,11 +581,11 @@ namespace pspVideo9
 					ProfileStore.AddProfile(s);
 				}
 
-				s.SetValues(profileNameBox.Text, formatBox.Text, qualityBox.Text, widthBox.Text, heightBox.Text, resolutionBox.Text, fpsBox.Text, channelsBox.Text, audioBitrateBox2.Text, stereoBox.Text, volumeBox.Text, sampleRateBox.Text, useAviSynthCheckBox.Checked, cropLeftBox.Text, cropTopBox.Text, cropRightBox.Text, cropBottomBox.Text, extraArgsBox.Text, avisynthPathBox.Text);
+				s.SetValues(profileNameBox.Text, modeCombo.Text, videoBitrateCombo.Text, minRateBox.Text, maxRateBox.Text, resolutionBox.Text, fpsBox.Text, passesCombo.Text, profileAudioBitrateBox.Text, channelsCombo.Text, volumeBox.Text, sampleRateBox.Text, cropCheck.Checked, cropLeftBox.Text, cropTopBox.Text, cropRightBox.Text, cropBottomBox.Text, extraArgsBox.Text, avisynthPathBox.Text);
 				ProfileStore.SaveProfiles(true);
 				RefreshProfileLists();
-				profileList2.Text = s.getName();
-				saveButton.Enabled = false;
+				profileList.Text = s.getName();
+				removeProfileButton.Enabled = false;
 			}
 
 			ProfileStore.SetEditMode(0);
@@ -593,8 +593,8 @@ namespace pspVideo9
 
 		private void RefreshProfileLists()
 		{
-			profileList2.Items.Clear();
-			FillProfileCombo(profileList2, ProfileStore.GetProfiles());
+			profileList.Items.Clear();
+			FillProfileCombo(profileList, ProfileStore.GetProfiles());
 			transcodeProfileCombo.Items.Clear();
 			FillProfileCombo(transcodeProfileCombo, ProfileStore.GetProfiles());
 			transcodeProfileCombo.Text = settings.GetDefaultProfile();
@@ -613,7 +613,7 @@ namespace pspVideo9
 
 		private void OnAudioToggle(object sender, System.EventArgs e)
 		{
-            settingsGroup.Enabled = useAviSynthCheckBox.Checked;
+            settingsGroup.Enabled = cropCheck.Checked;
 		}
 
 		private void BrowseAviSynthFile(object sender, System.EventArgs e)
@@ -634,12 +634,12 @@ namespace pspVideo9
         /// </summary>
         private void PopulateFormatOptions(object sender, System.EventArgs e)
         {
-            if (formatBox.Text.StartsWith("SP >"))
+            if (modeCombo.Text.StartsWith("SP >"))
             {
-                qualityBox.Items.Clear();
-                if (formatBox.Text == "SP > FQ-VBR")
+                videoBitrateCombo.Items.Clear();
+                if (modeCombo.Text == "SP > FQ-VBR")
                 {
-                    qualityBox.Items.AddRange(new object[] {
+                    videoBitrateCombo.Items.AddRange(new object[] {
                     "2",
                     "3",
                     "4",
@@ -657,7 +657,7 @@ namespace pspVideo9
                 }
                 else
                 {
-                    qualityBox.Items.AddRange(new object[] {
+                    videoBitrateCombo.Items.AddRange(new object[] {
                     "128 kbps",
                     "256 kbps",
                     "384 kbps",
@@ -669,7 +669,7 @@ namespace pspVideo9
                     "1500 kbps"});
                 }
 
-                if (formatBox.Text == "SP > A-VBR")
+                if (modeCombo.Text == "SP > A-VBR")
                 {
                     SetAdvancedVisible(true);
                 }
@@ -695,13 +695,13 @@ namespace pspVideo9
                 "14.985 fps",
                 "29.97 fps"});
 
-                channelsBox.Items.Clear();
-                channelsBox.Items.AddRange(new object[] {
+                passesCombo.Items.Clear();
+                passesCombo.Items.AddRange(new object[] {
                 "One",
                 "Two"});
 
-                audioBitrateBox2.Items.Clear();
-                audioBitrateBox2.Items.AddRange(new object[] {
+                profileAudioBitrateBox.Items.Clear();
+                profileAudioBitrateBox.Items.AddRange(new object[] {
                 "32 kbps",
                 "48 kbps",
                 "64 kbps",
@@ -717,12 +717,12 @@ namespace pspVideo9
                 return;
             }
 
-            if (formatBox.Text.StartsWith("AVC >"))
+            if (modeCombo.Text.StartsWith("AVC >"))
             {
-                qualityBox.Items.Clear();
-                if (formatBox.Text == "AVC > FQ-VBR")
+                videoBitrateCombo.Items.Clear();
+                if (modeCombo.Text == "AVC > FQ-VBR")
                 {
-                    qualityBox.Items.AddRange(new object[] {
+                    videoBitrateCombo.Items.AddRange(new object[] {
                     "1",
                     "2",
                     "3",
@@ -757,7 +757,7 @@ namespace pspVideo9
                 }
                 else
                 {
-                    qualityBox.Items.AddRange(new object[] {
+                    videoBitrateCombo.Items.AddRange(new object[] {
                     "192 kbps",
                     "256 kbps",
                     "384 kbps",
@@ -792,12 +792,12 @@ namespace pspVideo9
                 fpsBox.Items.AddRange(new object[] {
                 "29.97 fps"});
 
-                channelsBox.Items.Clear();
-                channelsBox.Items.AddRange(new object[] {
+                passesCombo.Items.Clear();
+                passesCombo.Items.AddRange(new object[] {
                 "One"});
 
-                audioBitrateBox2.Items.Clear();
-                audioBitrateBox2.Items.AddRange(new object[] {
+                profileAudioBitrateBox.Items.Clear();
+                profileAudioBitrateBox.Items.AddRange(new object[] {
                 "32 kbps",
                 "48 kbps",
                 "64 kbps",

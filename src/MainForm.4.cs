@@ -19,18 +19,18 @@ namespace pspVideo9
         //--------------------------
         private void SetAdvancedVisible( bool e )
         {
-            resizeLabel.Visible = e;
+            minRateLabel.Visible = e;
             infoLabel.Visible = e;
-            widthBox.Visible = e;
-            heightBox.Visible = e;
+            minRateBox.Visible = e;
+            maxRateBox.Visible = e;
             // Hidden width and height are reset to "0" so that no stale resize values are used.
             if ( !e )
             {
-                widthBox.Text = "0";
+                minRateBox.Text = "0";
             }
             if ( !e )
             {
-                heightBox.Text = "0";
+                maxRateBox.Text = "0";
             }
         }
         //--------------------------
@@ -69,7 +69,7 @@ namespace pspVideo9
             }
             // FQ-VBR formats take a plain number for quality; all other formats need the " kbps"
             // suffix.
-            if ( !formatBox.Text.EndsWith( "FQ-VBR" ) && !qualityBox.Text.EndsWith( " kbps" ) )
+            if ( !modeCombo.Text.EndsWith( "FQ-VBR" ) && !videoBitrateCombo.Text.EndsWith( " kbps" ) )
             {
                 MessageBox.Show( GetText( "proMsgBoxText7" ), "PSP Video 9", MessageBoxButtons.OK, MessageBoxIcon.Warning );
 
@@ -77,10 +77,10 @@ namespace pspVideo9
             }
             try
             {
-                if ( !formatBox.Text.EndsWith( "FQ-VBR" ) )
+                if ( !modeCombo.Text.EndsWith( "FQ-VBR" ) )
                 {
                     // Five characters, " kbps", are removed, e.g. "768 kbps" gives "768".
-                    Int32.Parse( qualityBox.Text.Substring( 0, qualityBox.Text.Length - 5 ) );
+                    Int32.Parse( videoBitrateCombo.Text.Substring( 0, videoBitrateCombo.Text.Length - 5 ) );
                 }
             }
             catch( Exception )
@@ -92,9 +92,9 @@ namespace pspVideo9
             try
             {
                 // Width and height are checked as integers only for "SP > A-VBR".
-                if ( formatBox.Text == "SP > A-VBR" )
+                if ( modeCombo.Text == "SP > A-VBR" )
                 {
-                    Int32.Parse( widthBox.Text );
+                    Int32.Parse( minRateBox.Text );
                 }
             }
             catch( Exception )
@@ -105,9 +105,9 @@ namespace pspVideo9
             }
             try
             {
-                if ( formatBox.Text == "SP > A-VBR" )
+                if ( modeCombo.Text == "SP > A-VBR" )
                 {
-                    Int32.Parse( heightBox.Text );
+                    Int32.Parse( maxRateBox.Text );
                 }
             }
             catch( Exception )
@@ -118,9 +118,9 @@ namespace pspVideo9
             }
             try
             {
-                if ( formatBox.Text.EndsWith( "FQ-VBR" ) )
+                if ( modeCombo.Text.EndsWith( "FQ-VBR" ) )
                 {
-                    Int32.Parse( qualityBox.Text );
+                    Int32.Parse( videoBitrateCombo.Text );
                 }
             }
             catch( Exception )
@@ -129,7 +129,7 @@ namespace pspVideo9
 
                 return false;
             }
-            if ( !audioBitrateBox2.Text.EndsWith( " kbps" ) )
+            if ( !profileAudioBitrateBox.Text.EndsWith( " kbps" ) )
             {
                 MessageBox.Show( GetText( "proMsgBoxText12" ), "PSP Video 9", MessageBoxButtons.OK, MessageBoxIcon.Warning );
 
@@ -137,7 +137,7 @@ namespace pspVideo9
             }
             try
             {
-                Int32.Parse( audioBitrateBox2.Text.Substring( 0, audioBitrateBox2.Text.Length - 5 ) );
+                Int32.Parse( profileAudioBitrateBox.Text.Substring( 0, profileAudioBitrateBox.Text.Length - 5 ) );
             }
             catch( Exception )
             {
@@ -236,11 +236,11 @@ namespace pspVideo9
                 // Geometry is stored as "Top,Left,Width,Height" and column widths in column order,
                 // so any reader must split them in the same order.
                 g = Top + "," + Left + "," + Width + "," + Height;
-                h = columnHeader1.Width + "," + columnHeader2.Width + "," + columnHeader3.Width + "," + columnHeader4.Width + "," + columnHeader5.Width + "," + columnHeader6.Width + "," + columnHeader7.Width + "," + columnHeader8.Width + "," + columnHeader9.Width + "," + columnHeader10.Width;
-                settings.SetValues( sourcePathBox.Text, transcodeProfileCombo.Text, videoNumberBox.Text, pspDirBox.Text, autoCopyCheck.Checked, autoCopyFolderBox.Text, autoQueueCheck.Checked, minutesOldBox.Text, autoQueueFolderBox.Text, pspPathBox.Text, g, h, languageBox.Text, extraOptionBox.Text );
+                h = queueFileColumn.Width + "," + queueTitleColumn.Width + "," + queueProfileColumn.Width + "," + pcFileColumn.Width + "," + pcSizeColumn.Width + "," + pcTitleColumn.Width + "," + pcDateColumn.Width + "," + pspFileColumn.Width + "," + pspSizeColumn.Width + "," + pspTitleColumn.Width + "," + pspDateColumn.Width;
+                settings.SetValues( sourcePathBox.Text, transcodeProfileCombo.Text, videoNumberBox.Text, pspDriveCombo.Text, autoCopyCheck.Checked, autoCopyFolderBox.Text, autoQueueCheck.Checked, minutesOldBox.Text, autoQueueFolderBox.Text, pspPathBox.Text, g, h, languageBox.Text, copyFolderCombo.Text );
                 Settings.SaveToFolder( Application.StartupPath, this.settings );
                 myComputerPath.Text = sourcePathBox.Text;
-                destPathLabel.Text = pspDirBox.Text;
+                destPathLabel.Text = pspDriveCombo.Text;
                 pspProfileCombo.Text = this.settings.GetDefaultProfile();
                 profileSelector.Text = this.settings.GetDefaultProfile();
                 if ( this.settings.GetAutoQTime() != "" )
@@ -259,7 +259,7 @@ namespace pspVideo9
                 MessageBox.Show( GetText( "setMsgBoxText2" ) + err, "PSP Video 9", MessageBoxButtons.OK, MessageBoxIcon.Error );
             }
             // The startup entry is written or deleted even when saving failed above.
-            if ( this.autoStartCheck.Checked )
+            if ( this.startupCheck.Checked )
             {//自動登録をチェック
                 r = new RunKeyRegistry();
                 // The Run entry starts the program with "-t".
@@ -302,8 +302,8 @@ namespace pspVideo9
         //--------------------------
         public void SetOutputFolder( string folder )
         {
-            pspDirBox.Text = folder;
-            destPathLabel.Text = pspDirBox.Text;
+            pspDriveCombo.Text = folder;
+            destPathLabel.Text = pspDriveCombo.Text;
             // The folder goes into the in-memory settings only; it is written to disk by
             // SaveSettings.
             this.settings.SetPspDir( folder );
@@ -447,7 +447,7 @@ namespace pspVideo9
                         str[ 1 ] = FormatSize( filesize );
                         // The file the encoder is writing is marked TRANSCODING rather than opened
                         // for tags, but only while something is queued or a queue mode is active.
-                        if ( ( queuedAnything || queueMode != 0 ) && encoder != null && str[ 0 ] == encoder.GetFileName() )
+                        if ( ( queuedAnything || queueMode != 0 ) && Encoder != null && str[ 0 ] == Encoder.GetOutputFileName() )
                         {
                             str[ 2 ] = "TRANSCODING";
                         }
@@ -587,11 +587,11 @@ namespace pspVideo9
                 // Only the MP_ROOT folder at the drive root counts as video space, whatever folder
                 // the label shows.
                 long folderSize = GetDirectorySize( drive + "\\MP_ROOT" );
-                videoSpaceLabel.Text = GetText( "msTitle1" ) + ": " + FormatSize( folderSize );
+                movieFilesLabel.Text = GetText( "msTitle1" ) + ": " + FormatSize( folderSize );
                 // Other space is the used space minus the MP_ROOT tree. For example, total 1000,
                 // free 400 and folder 300 give 1000 - 400 - 300 = 300.
                 long otherSize = (long)( driveTotal - HardDiskFreeSpace ) - folderSize;
-                otherSpaceLabel.Text = GetText( "msTitle2" ) + ": " + FormatSize( otherSize );
+                otherFilesLabel.Text = GetText( "msTitle2" ) + ": " + FormatSize( otherSize );
                 decimal dm, df, dt;
                 // The free share is what remains of the total after the video folder and the other
                 // used space. For example, total 1000, folder 300 and other 200 give 50, 30 and 20
@@ -600,18 +600,18 @@ namespace pspVideo9
                 // Dividing by driveTotal assumes the drive reports a nonzero size.
                 df = ( decimal )folderSize / driveTotal * 100;
                 dt = ( decimal )otherSize / driveTotal * 100;
-                diskPieChart.Values = new decimal[ 3 ] { dm, df, dt };
-                diskPieChart.Colors = new Color[ 3 ] { Color.DodgerBlue, Color.IndianRed, Color.DeepSkyBlue };
-                diskPieChart.SliceRelativeDisplacements = new float[ 3 ] { .05f, .2f, .05f };
-                diskPieChart.ToolTips = new string[ 3 ] { GetText( "msTitle3" ), GetText( "msTitle1" ), GetText( "msTitle2" ) };
-                diskPieChart.LeftMargin = 1;
-                diskPieChart.RightMargin = 1;
-                diskPieChart.TopMargin = 10;
-                diskPieChart.BottomMargin = 1;
-                diskPieChart.SliceRelativeHeight = .25f;
-                diskPieChart.InitialAngle = -90;
-                diskPieChart.ShadowStyle = ShadowStyle.GradualShadow;
-                diskPieChart.EdgeLineWidth = 1.0f;
+                pieChart.Values = new decimal[ 3 ] { dm, df, dt };
+                pieChart.Colors = new Color[ 3 ] { Color.DodgerBlue, Color.IndianRed, Color.DeepSkyBlue };
+                pieChart.SliceRelativeDisplacements = new float[ 3 ] { .05f, .2f, .05f };
+                pieChart.ToolTips = new string[ 3 ] { GetText( "msTitle3" ), GetText( "msTitle1" ), GetText( "msTitle2" ) };
+                pieChart.LeftMargin = 1;
+                pieChart.RightMargin = 1;
+                pieChart.TopMargin = 10;
+                pieChart.BottomMargin = 1;
+                pieChart.SliceRelativeHeight = .25f;
+                pieChart.InitialAngle = -90;
+                pieChart.ShadowStyle = ShadowStyle.GradualShadow;
+                pieChart.EdgeLineWidth = 1.0f;
             }
         }
 

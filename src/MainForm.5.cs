@@ -12,7 +12,6 @@ using System.Xml.XPath;
 
 using Microsoft.Win32;
 
-using mshtml;
 
 namespace pspVideo9
 {
@@ -62,7 +61,7 @@ namespace pspVideo9
 
       dateAddedPicker.Value = fInfo.CreationTime;
       dateTakenPicker.Value = fInfo.CreationTime;
-      fileInfoLabel.Text = LM("copyText4") + ": " + FormatSize(fInfo.Length);
+      fileInfoLabel.Text = GetText("copyText4") + ": " + FormatSize(fInfo.Length);
     }
 
     private void RefreshSourceList(object sender, System.EventArgs e)
@@ -408,7 +407,7 @@ namespace pspVideo9
           string[] str2 = new string[dBackup.Count];
           sBackup.CopyTo(str1, 0);
           dBackup.CopyTo(str2, 0);
-          oMOV.Operation = FileCopyJob.FO_Operation.FO_MOVE;
+          oMOV.Operation = FileCopyJob.FileOperation.Move;
           oMOV.OwnerWindow = this.Handle;
           oMOV.SourceFiles = str1;
           oMOV.DestFiles = str2;
@@ -599,7 +598,7 @@ namespace pspVideo9
             string[] str2 = new string[dBackup.Count];
             sBackup.CopyTo(str1, 0);
             dBackup.CopyTo(str2, 0);
-            oMOV.Operation = FileCopyJob.FO_Operation.FO_MOVE;
+            oMOV.Operation = FileCopyJob.FileOperation.Move;
             oMOV.OwnerWindow = this.Handle;
             oMOV.SourceFiles = str1;
             oMOV.DestFiles = str2;
@@ -657,18 +656,18 @@ namespace pspVideo9
       
       if (profileName == null) return;
       
-      Profile pf = profileList.getProfile(profileName);
+      Profile pf = ProfileStore.GetProfile(profileName);
       // The video bitrate is shown in the control named for audio bitrate, and the audio bitrate
       // in the box.
       audioBitrateCombo.Text = pf.GetVideoBitrate().ToString() + " kbps";
       audioBitrateBox.Text = pf.GetAudioBitrate().ToString() + " kbps";
       if (pf.GetResolution() == "368x208")
       {
-        resolutionLabel.Text = LM("picText13");
+        resolutionLabel.Text = GetText("picText13");
       }
       else if (pf.GetResolution() == "320x240")
       {
-        resolutionLabel.Text = LM("picText14");
+        resolutionLabel.Text = GetText("picText14");
       }
       videoOptionsGroup.Enabled = true;
       audioOptionsGroup.Enabled = true;
@@ -682,49 +681,49 @@ namespace pspVideo9
         // give picText16. Higher qscale means more compression, so the order here is the reverse
         // of the bitrate bands.
         if (pf.GetQscale() >= 10)
-          str = LM("picText15");
+          str = GetText("picText15");
         else if (pf.GetQscale() <= 5)
-          str = LM("picText17");
+          str = GetText("picText17");
         else
-          str = LM("picText16");
+          str = GetText("picText16");
 
-        SelectQualityMode();
+        ResetSizeEstimates();
         
         videoOptionsGroup.Enabled = false;
         audioOptionsGroup.Enabled = false;
       }
       else if (pf.GetVideoBitrate() < 512)
-        str = LM("picText15");
+        str = GetText("picText15");
       else if (pf.GetVideoBitrate() >= 768)
-        str = LM("picText17");
+        str = GetText("picText17");
       else
-        str = LM("picText16");
+        str = GetText("picText16");
 
       if (pf.GetFramerate() > 15)
-        str = str + " - " + LM("picText18");
+        str = str + " - " + GetText("picText18");
       else
-        str = str + " - " + LM("picText19");
+        str = str + " - " + GetText("picText19");
 
       videoQualityLabel.Text = str;
 
       // Audio
       if (pf.GetAudioBitrate() < 64)
-        str = LM("picText15");
+        str = GetText("picText15");
       else if (pf.GetAudioBitrate() >= 96)
-        str = LM("picText17");
+        str = GetText("picText17");
       else
-        str = LM("picText16");
+        str = GetText("picText16");
 
       if (pf.GetAudioChannels() == 2)
-        str = str + " - " + LM("picText20");
+        str = str + " - " + GetText("picText20");
       else
-        str = str + " - " + LM("picText21");
+        str = str + " - " + GetText("picText21");
 
       audioQualityLabel.Text = str;
 
       // Save
       if (pf.GetVideoBitrate() != 0)
-        SaveSettingProfile();
+        UpdateSizeEstimates();
     }
 
     private void SaveProfileSettings(object sender, EventArgs e)
@@ -739,7 +738,7 @@ namespace pspVideo9
 
     private void RefreshProfileDetails(object sender, EventArgs e)
     {
-      SaveSettingProfile();
+      UpdateSizeEstimates();
     }
   }
 }

@@ -25,15 +25,15 @@ namespace pspVideo9
 				double Size=sampleTime*videoRate/8/1024d;
 				Size=Math.Round(Size,2);
 				if(i==0)
-					size23Label.Text="23 "+ug("picText4")+": "+Size.ToString()+" MB";
+					size23Label.Text="23 "+GetText("picText4")+": "+Size.ToString()+" MB";
 				else if(i==1)
-					size30Label.Text="30 "+ug("picText4")+": "+Size.ToString()+" MB";
+					size30Label.Text="30 "+GetText("picText4")+": "+Size.ToString()+" MB";
 				else if(i==2)
-					size43Label.Text="43 "+ug("picText4")+": "+Size.ToString()+" MB";
+					size43Label.Text="43 "+GetText("picText4")+": "+Size.ToString()+" MB";
 				else if(i==3)
-					size1HourLabel.Text="1 "+ug("picText12")+": "+Size.ToString()+" MB";
+					size1HourLabel.Text="1 "+GetText("picText12")+": "+Size.ToString()+" MB";
 				else if(i==4)
-					size2HourLabel.Text="2 "+ug("picText3")+": "+Size.ToString()+" MB";
+					size2HourLabel.Text="2 "+GetText("picText3")+": "+Size.ToString()+" MB";
 			}
 			try
 			{
@@ -44,21 +44,21 @@ namespace pspVideo9
 				// durations at high rates can overflow int.
 				double actualSize=seconds*videoRate/8/1024d;
 				actualSize=Math.Round(actualSize,2);
-				totalSizeLabel.Text=ug("picText11")+": "+actualSize.ToString()+" MB";
+				totalSizeLabel.Text=GetText("picText11")+": "+actualSize.ToString()+" MB";
 			}
 			catch(Exception)
 			{
-				MessageBox.Show(ug("picMsgBoxText1"),"PSP Video 9",MessageBoxButtons.OK,MessageBoxIcon.Warning);
+				MessageBox.Show(GetText("picMsgBoxText1"),"PSP Video 9",MessageBoxButtons.OK,MessageBoxIcon.Warning);
 			}
 		}
 		private void ResetSizeEstimates()
 		{
-			totalSizeLabel.Text=ug("picText11")+":";
-			size23Label.Text="23 "+ug("picText4")+":";
-			size30Label.Text="30 "+ug("picText4")+":";
-			size43Label.Text="43 "+ug("picText4")+":";
-			size1HourLabel.Text="1 "+ug("picText12")+":";
-			size2HourLabel.Text="2 "+ug("picText3")+":";
+			totalSizeLabel.Text=GetText("picText11")+":";
+			size23Label.Text="23 "+GetText("picText4")+":";
+			size30Label.Text="30 "+GetText("picText4")+":";
+			size43Label.Text="43 "+GetText("picText4")+":";
+			size1HourLabel.Text="1 "+GetText("picText12")+":";
+			size2HourLabel.Text="2 "+GetText("picText3")+":";
 		}
 		private void EncodeButton_Click(object sender, EventArgs e)
 		{
@@ -219,15 +219,15 @@ namespace pspVideo9
 			}
 			catch(IOException ioExc)
 			{
-				MessageBox.Show(ug("copyMsgBoxText2")+"\n"+ioExc);
+				MessageBox.Show(GetText("copyMsgBoxText2")+"\n"+ioExc);
 			}
 			catch(UnauthorizedAccessException uaExc)
 			{
-				MessageBox.Show(ug("copyMsgBoxText3")+"\n"+uaExc);
+				MessageBox.Show(GetText("copyMsgBoxText3")+"\n"+uaExc);
 			}
 			catch(Exception exc)
 			{
-				MessageBox.Show(ug("copyMsgBoxText4")+": "+exc);
+				MessageBox.Show(GetText("copyMsgBoxText4")+": "+exc);
 			}
 		}
 	}

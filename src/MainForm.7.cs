@@ -39,158 +39,158 @@ namespace pspVideo9
 
 			//Tabpage Convert
 			//Group Convert video
-			convertVideoGroup.Text = xmlList.Find("convertGroup1").GetText();
+			currentJobGroup.Text = xmlList.Find("convertGroup1").GetText();
 			// The same "transTitle1" key also goes into sharedData further down, so the label and
 			// the dialog titles always show the same text.
 			titleLabel.Text = xmlList.Find("transTitle1").GetText();
-			convertFile1.Text = xmlList.Find("convertButton1").GetText();
+			convertNewButton.Text = xmlList.Find("convertButton1").GetText();
 			//Group Batch convert
-			batchConvertGroup.Text = xmlList.Find("convertGroup2").GetText();
-			convertBatch.Text = xmlList.Find("convertButton2").GetText();
-			convertBatchFolder.Text = xmlList.Find("convertButton3").GetText();
-			convertSelected.Text = xmlList.Find("convertButton4").GetText();
+			queueGroup.Text = xmlList.Find("convertGroup2").GetText();
+			removeQueueButton.Text = xmlList.Find("convertButton2").GetText();
+			newJobButton.Text = xmlList.Find("convertButton3").GetText();
+			abortButton.Text = xmlList.Find("convertButton4").GetText();
 			//Group stats
-			statsGroup.Text = xmlList.Find("convertGroup3").GetText();
-			statsLabel1.Text = xmlList.Find("convertText1").GetText();
-			statsLabel2.Text = xmlList.Find("convertText2").GetText();
-			statsButton.Text = xmlList.Find("convertButton5").GetText();
-			Column1.Text = xmlList.Find("convertColumn1").GetText();
-			Column2.Text = xmlList.Find("convertColumn2").GetText();
-			Column3.Text = xmlList.Find("convertColumn3").GetText();
+			editJobGroup.Text = xmlList.Find("convertGroup3").GetText();
+			jobTitleLabel.Text = xmlList.Find("convertText1").GetText();
+			jobProfileLabel.Text = xmlList.Find("convertText2").GetText();
+			applyJobButton.Text = xmlList.Find("convertButton5").GetText();
+			queueFileColumn.Text = xmlList.Find("convertColumn1").GetText();
+			queueTitleColumn.Text = xmlList.Find("convertColumn2").GetText();
+			queueProfileColumn.Text = xmlList.Find("convertColumn3").GetText();
 			frameLabel.Text = xmlList.Find("transStats1").GetText();
 			sizeLabel.Text = xmlList.Find("transStats2").GetText();
 			timeLabel.Text = xmlList.Find("transStats3").GetText();
 			bitrateLabel.Text = xmlList.Find("transStats4").GetText();
-			extraStatLabel.Text = xmlList.Find("transStats5").GetText();
+			locationLabel.Text = xmlList.Find("transStats5").GetText();
 
 			//TabPage Copy
-			transTitle2.Text = xmlList.Find("copyTitle1").GetText();
-			transTitle3.Text = xmlList.Find("copyTitle2").GetText();
-			convertDVD.Text = xmlList.Find("copyButton1").GetText();
+			myComputerLabel.Text = xmlList.Find("copyTitle1").GetText();
+			myPspLabel.Text = xmlList.Find("copyTitle2").GetText();
+			refreshPcButton.Text = xmlList.Find("copyButton1").GetText();
 			// Both copy tabs share one caption key, so the two buttons always show identical text.
 			// The column headers below reuse keys in the same way.
-			convertDVD2.Text = xmlList.Find("copyButton1").GetText();
-			copySelCol1.Text = xmlList.Find("copyColumn1").GetText();
-			copySelCol2.Text = xmlList.Find("copyColumn2").GetText();
-			copySelCol3.Text = xmlList.Find("copyColumn3").GetText();
-			copySelCol4.Text = xmlList.Find("copyColumn4").GetText();
+			refreshPspButton.Text = xmlList.Find("copyButton1").GetText();
+			pcFileColumn.Text = xmlList.Find("copyColumn1").GetText();
+			pcSizeColumn.Text = xmlList.Find("copyColumn2").GetText();
+			pcTitleColumn.Text = xmlList.Find("copyColumn3").GetText();
+			pcDateColumn.Text = xmlList.Find("copyColumn4").GetText();
 			// The DVD rips list reuses the copy list column keys, which keeps both lists' headers
 			// in step.
-			DvdRipsCol1.Text = xmlList.Find("copyColumn1").GetText();
-			DvdRipsCol2.Text = xmlList.Find("copyColumn2").GetText();
-			DvdRipsCol3.Text = xmlList.Find("copyColumn3").GetText();
-			DvdRipsCol4.Text = xmlList.Find("copyColumn4").GetText();
-			tab1.Text = xmlList.Find("copyTab1").GetText();
-			tab2.Text = xmlList.Find("copyTab2").GetText();
+			pspFileColumn.Text = xmlList.Find("copyColumn1").GetText();
+			pspSizeColumn.Text = xmlList.Find("copyColumn2").GetText();
+			pspTitleColumn.Text = xmlList.Find("copyColumn3").GetText();
+			pspDateColumn.Text = xmlList.Find("copyColumn4").GetText();
+			copyMainTab.Text = xmlList.Find("copyTab1").GetText();
+			fileInfoTab.Text = xmlList.Find("copyTab2").GetText();
 			playButton.Text = xmlList.Find("copyButton2").GetText();
 			stopButton.Text = xmlList.Find("copyButton3").GetText();
 			moveButton.Text = xmlList.Find("copyButton4").GetText();
 			deleteButton.Text = xmlList.Find("copyButton5").GetText();
 			cancelButton.Text = xmlList.Find("copyButton6").GetText();
 			refreshButton.Text = xmlList.Find("copyButton7").GetText();
-			gbDvdRipsInfo.Text = xmlList.Find("copyGroup1").GetText();
+			memoryStickGroup.Text = xmlList.Find("copyGroup1").GetText();
 			// The colon is added in code and not taken from the language file. The same msTitle
 			// keys are stored without the colon in sharedData below, so they can be used on their
 			// own.
-			lblDiskSizeTitle.Text = xmlList.Find("msTitle1").GetText() + ":";
-			lblDiskFreeTitle.Text = xmlList.Find("msTitle2").GetText() + ":";
-			lblDiskUsedTitle.Text = xmlList.Find("msTitle3").GetText() + ":";
-			lblNoOfFilesTitle.Text = xmlList.Find("msTitle4").GetText() + ":";
+			movieFilesLabel.Text = xmlList.Find("msTitle1").GetText() + ":";
+			otherFilesLabel.Text = xmlList.Find("msTitle2").GetText() + ":";
+			freeSpaceLabel.Text = xmlList.Find("msTitle3").GetText() + ":";
+			totalSpaceLabel.Text = xmlList.Find("msTitle4").GetText() + ":";
 			openFolderButton.Text = xmlList.Find("copyButton8").GetText();
 			previewButton.Text = xmlList.Find("copyButton9").GetText();
-			groupBox2.Text = xmlList.Find("copyGroup2").GetText();
-			m_countText.Text = xmlList.Find("copyText1").GetText();
-			m_totalLbl.Text = xmlList.Find("copyText2").GetText();
-			label5.Text = xmlList.Find("copyText3").GetText();
+			filePropertiesGroup.Text = xmlList.Find("copyGroup2").GetText();
+			propTitleLabel.Text = xmlList.Find("copyText1").GetText();
+			propFileLabel.Text = xmlList.Find("copyText2").GetText();
+			propDateLabel.Text = xmlList.Find("copyText3").GetText();
 			fileInfoLabel.Text = xmlList.Find("copyText4").GetText();
-			btnRenameAll.Text = xmlList.Find("copyButton10").GetText();
+			applyPropertiesButton.Text = xmlList.Find("copyButton10").GetText();
 
 			//TabPage Setup
-			copyTab.Text = xmlList.Find("setupTab1").GetText();
-			convertTab.Text = xmlList.Find("setupTab2").GetText();
-			tabPage22.Text = xmlList.Find("setupTab3").GetText();
-			tabPage16.Text = xmlList.Find("setupTab4").GetText();
-			label12.Text = xmlList.Find("setText1").GetText();
-			label10.Text = xmlList.Find("setText2").GetText();
-			label15.Text = xmlList.Find("setText3").GetText();
-			label19.Text = xmlList.Find("setText4").GetText();
-			label20.Text = xmlList.Find("setText5").GetText();
-			label21.Text = xmlList.Find("setText6").GetText();
-			label25.Text = xmlList.Find("setText11").GetText();
+			settingsTab.Text = xmlList.Find("setupTab1").GetText();
+			profilesTab.Text = xmlList.Find("setupTab2").GetText();
+			pickerTab.Text = xmlList.Find("setupTab3").GetText();
+			logTab.Text = xmlList.Find("setupTab4").GetText();
+			defaultProfileLabel.Text = xmlList.Find("setText1").GetText();
+			outputLabel.Text = xmlList.Find("setText2").GetText();
+			pspDriveLabel.Text = xmlList.Find("setText3").GetText();
+			videoNumberLabel.Text = xmlList.Find("setText4").GetText();
+			startupLabel.Text = xmlList.Find("setText5").GetText();
+			languageLabel.Text = xmlList.Find("setText6").GetText();
+			autoQueueIntervalLabel.Text = xmlList.Find("setText11").GetText();
 			// label26 and label23 both use "setText13", and no label in this block uses
 			// "setText11" twice; the pairing is kept exactly as the keys stand.
-			label26.Text = xmlList.Find("setText13").GetText();
-			label24.Text = xmlList.Find("setText10").GetText();
-			label18.Text = xmlList.Find("setText9").GetText();
-			label27.Text = xmlList.Find("setText12").GetText();
-			label23.Text = xmlList.Find("setText13").GetText();
-			label13.Text = xmlList.Find("setText7").GetText();
+			autoCopyMinutesLabel.Text = xmlList.Find("setText13").GetText();
+			autoQueueFolderLabel.Text = xmlList.Find("setText10").GetText();
+			autoCopyIntervalLabel.Text = xmlList.Find("setText9").GetText();
+			copyQueueLabel.Text = xmlList.Find("setText12").GetText();
+			autoQueueMinutesLabel.Text = xmlList.Find("setText13").GetText();
+			castingDirLabel.Text = xmlList.Find("setText7").GetText();
 			pspNotFoundLabel.Text = xmlList.Find("setText8").GetText();
-			button1.Text = xmlList.Find("setButton1").GetText();
-			button9.Text = xmlList.Find("setButton2").GetText();
+			outputBrowseButton.Text = xmlList.Find("setButton1").GetText();
+			saveSettingsButton.Text = xmlList.Find("setButton2").GetText();
 			// "setButton1" is shared by several buttons on different tabs (button1, button370,
 			// autoQueueBrowseButton, button10). Changing that one entry in the language file
 			// relabels all of them.
-			button370.Text = xmlList.Find("setButton1").GetText();
+			castingBrowseButton.Text = xmlList.Find("setButton1").GetText();
 			autoCopyRemoveButton.Text = xmlList.Find("setButton3").GetText();
 			autoQueueBrowseButton.Text = xmlList.Find("setButton1").GetText();
-			button8.Text = xmlList.Find("setButton4").GetText();
+			autoFindButton.Text = xmlList.Find("setButton4").GetText();
 			autoCopyCheck.Text = xmlList.Find("setCheck1").GetText();
 			autoQueueCheck.Text = xmlList.Find("setCheck2").GetText();
 
 			//TabPage Options
-			groupBox18.Text = xmlList.Find("proGroup1").GetText();
-			groupBox12.Text = xmlList.Find("proGroup2").GetText();
-			qualityLabel.Text = xmlList.Find("proGroup3").GetText();
-			label75.Text = xmlList.Find("proText1").GetText();
-			label76.Text = xmlList.Find("proText2").GetText();
-			label31.Text = xmlList.Find("proText3").GetText();
-			label29.Text = xmlList.Find("proText4").GetText();
-			label30.Text = xmlList.Find("proText5").GetText();
+			videoSettingsGroup.Text = xmlList.Find("proGroup1").GetText();
+			audioSettingsGroup.Text = xmlList.Find("proGroup2").GetText();
+			videoBitrateLabel.Text = xmlList.Find("proGroup3").GetText();
+			profilesLabel.Text = xmlList.Find("proText1").GetText();
+			profileNameLabel.Text = xmlList.Find("proText2").GetText();
+			modeLabel.Text = xmlList.Find("proText3").GetText();
+			profileResolutionLabel.Text = xmlList.Find("proText4").GetText();
+			framerateLabel.Text = xmlList.Find("proText5").GetText();
 			infoLabel.Text = xmlList.Find("proText6").GetText();
-			label66.Text = xmlList.Find("proText8").GetText();
-			label80.Text = xmlList.Find("proText9").GetText();
-			label82.Text = xmlList.Find("proText10").GetText();
-			label83.Text = xmlList.Find("proText11").GetText();
-			label64.Text = xmlList.Find("proText12").GetText();
-			label81.Text = xmlList.Find("proText13").GetText();
-			label63.Text = xmlList.Find("proText14").GetText();
-			button14.Text = xmlList.Find("proButton1").GetText();
-			saveButton.Text = xmlList.Find("proButton2").GetText();
-			button10.Text = xmlList.Find("setButton1").GetText();
+			passesLabel.Text = xmlList.Find("proText8").GetText();
+			ffmpegFlagsLabel.Text = xmlList.Find("proText9").GetText();
+			avsScriptLabel.Text = xmlList.Find("proText10").GetText();
+			audioBitrateLabel.Text = xmlList.Find("proText11").GetText();
+			channelsLabel.Text = xmlList.Find("proText12").GetText();
+			volumeLabel.Text = xmlList.Find("proText13").GetText();
+			sampleRateLabel.Text = xmlList.Find("proText14").GetText();
+			newProfileButton.Text = xmlList.Find("proButton1").GetText();
+			removeProfileButton.Text = xmlList.Find("proButton2").GetText();
+			avsBrowseButton.Text = xmlList.Find("setButton1").GetText();
 			// button366 shows the "copyButton10" text, the same caption used by btnRenameAll on
 			// the copy tab.
-			button366.Text = xmlList.Find("copyButton10").GetText();
-			useAviSynthCheckBox.Text = xmlList.Find("proCheck1").GetText();
+			applyProfileButton.Text = xmlList.Find("copyButton10").GetText();
+			cropCheck.Text = xmlList.Find("proCheck1").GetText();
 
 			//TabPage Picture
-			groupBox22.Text = xmlList.Find("picGroup1").GetText();
+			profileAboutGroup.Text = xmlList.Find("picGroup1").GetText();
 			videoOptionsGroup.Text = xmlList.Find("picGroup2").GetText();
 			audioOptionsGroup.Text = xmlList.Find("picGroup3").GetText();
 			// label69 on the picture tab reuses "setText1", the same text label12 shows on the
 			// setup tab.
-			label69.Text = xmlList.Find("setText1").GetText();
-			label62.Text = xmlList.Find("picText8").GetText();
-			label60.Text = xmlList.Find("picText9").GetText();
-			label58.Text = xmlList.Find("picText10").GetText();
-			label33.Text = xmlList.Find("picText1").GetText();
-			label35.Text = xmlList.Find("picText2").GetText();
-			label43.Text = xmlList.Find("picText3").GetText();
-			label45.Text = xmlList.Find("picText4").GetText();
-			label38.Text = xmlList.Find("picText5").GetText();
-			label59.Text = xmlList.Find("picText6").GetText();
-			label67.Text = xmlList.Find("picText7").GetText();
+			pickerProfileLabel.Text = xmlList.Find("setText1").GetText();
+			audioQualityCaption.Text = xmlList.Find("picText8").GetText();
+			customVideoLabel.Text = xmlList.Find("picText9").GetText();
+			customAudioLabel.Text = xmlList.Find("picText10").GetText();
+			resolutionCaption.Text = xmlList.Find("picText1").GetText();
+			videoQualityCaption.Text = xmlList.Find("picText2").GetText();
+			hoursLabel.Text = xmlList.Find("picText3").GetText();
+			minutesLabel.Text = xmlList.Find("picText4").GetText();
+			secondsLabel.Text = xmlList.Find("picText5").GetText();
+			videoLengthLabel.Text = xmlList.Find("picText6").GetText();
+			estimateNoteLabel.Text = xmlList.Find("picText7").GetText();
 			// label39 gets its caption from a key in the picButton group, not from a picText key.
-			label39.Text = xmlList.Find("picButton1").GetText();
-			button5.Text = xmlList.Find("picButton2").GetText();
-			button3.Text = xmlList.Find("conButton1").GetText();
+			savePickerButton.Text = xmlList.Find("picButton1").GetText();
+			calculateButton.Text = xmlList.Find("picButton2").GetText();
+			clearLogButton.Text = xmlList.Find("conButton1").GetText();
 			verboseLogCheck.Text = xmlList.Find("conCheck1").GetText();
 
 			//Tabpage About
-			groupBox6.Text = xmlList.Find("aboutGroup1").GetText();
-			groupBox8.Text = xmlList.Find("aboutGroup2").GetText();
-			label4.Text = xmlList.Find("aboutText1").GetText();
-			linkLabel1.Text = xmlList.Find("aboutText2").GetText();
+			donateGroup.Text = xmlList.Find("aboutGroup1").GetText();
+			aboutGroup.Text = xmlList.Find("aboutGroup2").GetText();
+			donateLabel.Text = xmlList.Find("aboutText1").GetText();
+			donateLink.Text = xmlList.Find("aboutText2").GetText();
 
 			/***************************Assign Message Box texts*********************************/
 

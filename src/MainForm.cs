@@ -13,6 +13,309 @@ namespace pspVideo9
 {
 	public partial class MainForm : Form
 	{
+		private System.ComponentModel.IContainer components;
+		private System.Windows.Forms.RichTextBox logBox;
+		private System.Windows.Forms.TabControl mainTabs;
+		private System.Windows.Forms.TabPage settingsTab;
+		private System.Windows.Forms.ComboBox copyFolderCombo;
+		private System.Windows.Forms.Label copyFolderLabel;
+		private System.Windows.Forms.Label languageLabel;
+		private System.Windows.Forms.ComboBox languageBox;
+		private System.Windows.Forms.Button autoFindButton;
+		private System.Windows.Forms.GroupBox castingGroup;
+		private System.Windows.Forms.Label pspNotFoundHintLabel;
+		private System.Windows.Forms.Button castingBrowseButton;
+		private System.Windows.Forms.TextBox pspPathBox;
+		private System.Windows.Forms.Label castingDirLabel;
+		private System.Windows.Forms.Label pspNotFoundLabel;
+		private System.Windows.Forms.Button autoCopyRemoveButton;
+		private System.Windows.Forms.Label copyQueueLabel;
+		private System.Windows.Forms.ListBox pendingCopyList;
+		private System.Windows.Forms.Label autoCopyMinutesLabel;
+		private System.Windows.Forms.TextBox autoCopyFolderBox;
+		private System.Windows.Forms.Label autoCopyIntervalLabel;
+		private System.Windows.Forms.Label autoQueueMinutesLabel;
+		private System.Windows.Forms.TextBox minutesOldBox;
+		private System.Windows.Forms.Label autoQueueIntervalLabel;
+		private System.Windows.Forms.Button autoQueueBrowseButton;
+		private System.Windows.Forms.TextBox autoQueueFolderBox;
+		private System.Windows.Forms.Label autoQueueFolderLabel;
+		private System.Windows.Forms.CheckBox autoCopyCheck;
+		private System.Windows.Forms.CheckBox autoQueueCheck;
+		private System.Windows.Forms.CheckBox startupCheck;
+		private System.Windows.Forms.Label startupLabel;
+		private System.Windows.Forms.TextBox videoNumberBox;
+		private System.Windows.Forms.Label videoNumberLabel;
+		private System.Windows.Forms.ComboBox transcodeProfileCombo;
+		private System.Windows.Forms.Label defaultProfileLabel;
+		private System.Windows.Forms.Button saveSettingsButton;
+		private System.Windows.Forms.ComboBox pspDriveCombo;
+		private System.Windows.Forms.Label pspDriveLabel;
+		private System.Windows.Forms.Button outputBrowseButton;
+		private System.Windows.Forms.TextBox sourcePathBox;
+		private System.Windows.Forms.Label outputLabel;
+		private System.Windows.Forms.TabPage profilesTab;
+		private System.Windows.Forms.Button applyProfileButton;
+		private System.Windows.Forms.Button removeProfileButton;
+		private System.Windows.Forms.Button newProfileButton;
+		private System.Windows.Forms.Label profilesLabel;
+		private System.Windows.Forms.ComboBox profileList;
+		private System.Windows.Forms.Label profileNameLabel;
+		private System.Windows.Forms.TextBox profileNameBox;
+		private System.Windows.Forms.GroupBox audioSettingsGroup;
+		private System.Windows.Forms.Label sampleRateLabel;
+		private System.Windows.Forms.ComboBox sampleRateBox;
+		private System.Windows.Forms.TrackBar volumeTrack;
+		private System.Windows.Forms.Label channelsLabel;
+		private System.Windows.Forms.ComboBox channelsCombo;
+		private System.Windows.Forms.TextBox volumeBox;
+		private System.Windows.Forms.ComboBox profileAudioBitrateBox;
+		private System.Windows.Forms.Label volumeLabel;
+		private System.Windows.Forms.Label audioBitrateLabel;
+		private System.Windows.Forms.GroupBox videoSettingsGroup;
+		private System.Windows.Forms.Label videoBitrateLabel;
+		private System.Windows.Forms.ComboBox modeCombo;
+		private System.Windows.Forms.Label modeLabel;
+		private System.Windows.Forms.Label avsScriptLabel;
+		private System.Windows.Forms.Button avsBrowseButton;
+		private System.Windows.Forms.TextBox avisynthPathBox;
+		private System.Windows.Forms.GroupBox settingsGroup;
+		private System.Windows.Forms.NumericUpDown cropBottomBox;
+		private System.Windows.Forms.NumericUpDown cropRightBox;
+		private System.Windows.Forms.NumericUpDown cropTopBox;
+		private System.Windows.Forms.NumericUpDown cropLeftBox;
+		private System.Windows.Forms.CheckBox cropCheck;
+		private System.Windows.Forms.TextBox extraArgsBox;
+		private System.Windows.Forms.Label ffmpegFlagsLabel;
+		private System.Windows.Forms.Label passesLabel;
+		private System.Windows.Forms.ComboBox fpsBox;
+		private System.Windows.Forms.ComboBox resolutionBox;
+		private System.Windows.Forms.Label framerateLabel;
+		private System.Windows.Forms.ComboBox passesCombo;
+		private System.Windows.Forms.Label profileResolutionLabel;
+		private System.Windows.Forms.Label minRateLabel;
+		private System.Windows.Forms.TextBox minRateBox;
+		private System.Windows.Forms.Label infoLabel;
+		private System.Windows.Forms.TextBox maxRateBox;
+		private System.Windows.Forms.ComboBox videoBitrateCombo;
+		private System.Windows.Forms.TabPage pickerTab;
+		private System.Windows.Forms.GroupBox profileAboutGroup;
+		private System.Windows.Forms.GroupBox audioOptionsGroup;
+		private System.Windows.Forms.Label customAudioLabel;
+		private System.Windows.Forms.Label customVideoLabel;
+		private System.Windows.Forms.ComboBox audioBitrateBox;
+		private System.Windows.Forms.ComboBox audioBitrateCombo;
+		private System.Windows.Forms.Button calculateButton;
+		private System.Windows.Forms.Label audioQualityLabel;
+		private System.Windows.Forms.Label videoQualityLabel;
+		private System.Windows.Forms.Label audioQualityCaption;
+		private System.Windows.Forms.Label videoQualityCaption;
+		private System.Windows.Forms.Label resolutionCaption;
+		private System.Windows.Forms.Label resolutionLabel;
+		private System.Windows.Forms.GroupBox videoOptionsGroup;
+		private System.Windows.Forms.Label size2HourLabel;
+		private System.Windows.Forms.Label size1HourLabel;
+		private System.Windows.Forms.Label size43Label;
+		private System.Windows.Forms.Label size30Label;
+		private System.Windows.Forms.Label size23Label;
+		private System.Windows.Forms.Label totalSizeLabel;
+		private System.Windows.Forms.Label secondsLabel;
+		private System.Windows.Forms.TextBox secondsBox;
+		private System.Windows.Forms.Label minutesLabel;
+		private System.Windows.Forms.TextBox minutesBox;
+		private System.Windows.Forms.Label hoursLabel;
+		private System.Windows.Forms.TextBox hoursBox;
+		private System.Windows.Forms.Label videoLengthLabel;
+		private System.Windows.Forms.Label estimateNoteLabel;
+		private System.Windows.Forms.Button savePickerButton;
+		private System.Windows.Forms.ComboBox profileSelector;
+		private System.Windows.Forms.Label pickerProfileLabel;
+		private System.Windows.Forms.TabPage logTab;
+		private System.Windows.Forms.Button clearLogButton;
+		private System.Windows.Forms.CheckBox verboseLogCheck;
+		private System.Windows.Forms.ListView myComputerList;
+		private System.Windows.Forms.ColumnHeader pcFileColumn;
+		private System.Windows.Forms.ColumnHeader pcSizeColumn;
+		private System.Windows.Forms.ColumnHeader pcTitleColumn;
+		private System.Windows.Forms.ColumnHeader pcDateColumn;
+		private System.Windows.Forms.Button moveButton;
+		private System.Windows.Forms.GroupBox currentJobGroup;
+		private System.Windows.Forms.Label bitrateLabel;
+		private System.Windows.Forms.Button abortButton;
+		private System.Windows.Forms.Label locationLabel;
+		private System.Windows.Forms.Label sizeLabel;
+		private System.Windows.Forms.Label timeLabel;
+		private System.Windows.Forms.Label frameLabel;
+		private System.Windows.Forms.Label titleLabel;
+		private System.Windows.Forms.ProgressBar progressBar;
+		private System.Windows.Forms.ListView queueList;
+		private System.Windows.Forms.ColumnHeader queueFileColumn;
+		private System.Windows.Forms.ColumnHeader queueTitleColumn;
+		private System.Windows.Forms.ColumnHeader queueProfileColumn;
+		private System.Windows.Forms.Button convertNewButton;
+		private System.Windows.Forms.Button removeQueueButton;
+		private System.Windows.Forms.GroupBox editJobGroup;
+		private System.Windows.Forms.Label jobFileNameLabel;
+		private System.Windows.Forms.Label jobTitleLabel;
+		private System.Windows.Forms.TextBox jobTitleBox;
+		private System.Windows.Forms.Button applyJobButton;
+		private System.Windows.Forms.Label jobProfileLabel;
+		private System.Windows.Forms.ComboBox pspProfileCombo;
+		private System.Windows.Forms.Panel headerPanel;
+		private System.Windows.Forms.PictureBox aboutPicture;
+		private System.Windows.Forms.PictureBox setupPicture;
+		private System.Windows.Forms.PictureBox copyPicture;
+		private System.Windows.Forms.PictureBox convertPicture;
+		private System.Windows.Forms.PictureBox logoPicture;
+		private System.Windows.Forms.Panel convertPanel;
+		private System.Windows.Forms.GroupBox queueGroup;
+		private System.Windows.Forms.Button newJobButton;
+		private System.Windows.Forms.Panel setupPanel;
+		private System.Windows.Forms.Panel copyPanel;
+		private System.Windows.Forms.TabControl copyTabs;
+		private System.Windows.Forms.TabPage copyMainTab;
+		private System.Windows.Forms.Button playButton;
+		private System.Windows.Forms.Button cancelButton;
+		private System.Windows.Forms.GroupBox memoryStickGroup;
+		private System.Windows.Forms.Label pieColor3Label;
+		private System.Windows.Forms.Label pieColor2Label;
+		private System.Windows.Forms.Label pieColor1Label;
+		private System.Windows.Forms.Label otherFilesLabel;
+		private System.Windows.Forms.Label movieFilesLabel;
+		private System.Windows.Forms.Label totalSpaceLabel;
+		private System.Windows.Forms.Label freeSpaceLabel;
+		private System.Drawing.PieChart.PieChartControl pieChart;
+		private System.Windows.Forms.Button refreshButton;
+		private System.Windows.Forms.Button deleteButton;
+		private System.Windows.Forms.Button stopButton;
+		private System.Windows.Forms.TabPage fileInfoTab;
+		private System.Windows.Forms.GroupBox filePropertiesGroup;
+		private System.Windows.Forms.DateTimePicker dateTakenPicker;
+		private System.Windows.Forms.DateTimePicker dateAddedPicker;
+		private System.Windows.Forms.Label runningTimeLabel;
+		private System.Windows.Forms.Label fileInfoLabel;
+		private System.Windows.Forms.Button applyPropertiesButton;
+		private System.Windows.Forms.TextBox fileNameBox;
+		private System.Windows.Forms.TextBox fileTypeBox;
+		private System.Windows.Forms.Label propTitleLabel;
+		private System.Windows.Forms.Label propFileLabel;
+		private System.Windows.Forms.Label propDateLabel;
+		private System.Windows.Forms.Button previewButton;
+		private System.Windows.Forms.Button openFolderButton;
+		private System.Windows.Forms.PictureBox thumbnailBox;
+		private System.Windows.Forms.Panel pspCopyPanel;
+		private System.Windows.Forms.ComboBox destFolderTypeBox;
+		private System.Windows.Forms.PictureBox pspPicture;
+		private System.Windows.Forms.Label myPspLabel;
+		private System.Windows.Forms.Label destPathLabel;
+		private System.Windows.Forms.Button refreshPspButton;
+		private System.Windows.Forms.ListView destFileList;
+		private System.Windows.Forms.ColumnHeader pspFileColumn;
+		private System.Windows.Forms.ColumnHeader pspSizeColumn;
+		private System.Windows.Forms.ColumnHeader pspTitleColumn;
+		private System.Windows.Forms.ColumnHeader pspDateColumn;
+		private System.Windows.Forms.Panel pcCopyPanel;
+		private System.Windows.Forms.ComboBox sourceFolderTypeBox;
+		private System.Windows.Forms.PictureBox pcPicture;
+		private System.Windows.Forms.Label myComputerPath;
+		private System.Windows.Forms.Label myComputerLabel;
+		private System.Windows.Forms.Button refreshPcButton;
+		private System.Windows.Forms.Panel aboutPanel;
+		private System.Windows.Forms.GroupBox aboutGroup;
+		private System.Windows.Forms.Label trademarkLabel;
+		private System.Windows.Forms.Label copyrightLabel;
+		private System.Windows.Forms.Label creditsLabel;
+		private System.Windows.Forms.Label versionLabel;
+		private System.Windows.Forms.Label aboutIntroLabel;
+		private System.Windows.Forms.GroupBox donateGroup;
+		private System.Windows.Forms.LinkLabel donateLink;
+		private System.Windows.Forms.Label donateLabel;
+		private System.Windows.Forms.PictureBox castingPicture;
+		private System.Windows.Forms.NotifyIcon trayIcon;
+		private System.Windows.Forms.ContextMenu trayMenu;
+		private System.Windows.Forms.MenuItem openMenuItem;
+		private System.Windows.Forms.MenuItem exitMenuItem;
+		private System.Windows.Forms.Timer queueTimer;
+		private System.Windows.Forms.Timer copyTimer;
+
+		// State the handler parts share.
+		private Settings settings;
+		private Hashtable sharedData;
+		private ProfileList ProfileStore;
+		private TwoDList avsList;
+		private int queueMode;
+		private bool queuedAnything;
+		private int syncMode;
+		private TranscodeJob Encoder;
+		private FfmpegJob currentJob;
+		private System.Windows.Forms.Timer minimizeTimer;
+		private bool hideToTrayOnClose;
+		private bool sourceDragArmed;
+		private bool destDragArmed;
+
+		public MainForm()
+		{
+			InitializeComponent();
+		}
+
+		/// <summary>
+		/// The startup entry's start (-t): the same window, sent to the tray once it has loaded.
+		/// </summary>
+		public MainForm(int startHidden) : this()
+		{
+			hideToTrayOnClose = true;
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		/// <summary>
+		/// The text stored under key in sharedData, in the chosen language.
+		/// </summary>
+		private string GetText(string key)
+		{
+			return (string)sharedData[key];
+		}
+
+		/// <summary>
+		/// English: fills sharedData with every entry of lang/en-US.xml.
+		/// </summary>
+		private void LangLocal()
+		{
+			TwoDList english = TwoDList.Load(Application.StartupPath + "\\lang", "en-US.xml");
+			foreach (TwoDEntry entry in english.entries)
+			{
+				sharedData[entry.getName()] = entry.GetText();
+			}
+		}
+
+		/// <summary>
+		/// The free, total and total free bytes of the drive (mounted file system) the path lies on.
+		/// </summary>
+		private bool GetDiskFreeSpaceEx(string drive, out ulong freeBytes, out ulong totalBytes, out ulong totalFreeBytes)
+		{
+			string path = Path.GetFullPath(drive).TrimEnd('/') + "/";
+			DriveInfo found = null;
+			foreach (DriveInfo info in DriveInfo.GetDrives())
+			{
+				string root = info.RootDirectory.FullName.TrimEnd('/') + "/";
+				if (path.StartsWith(root) && (found == null || root.Length > found.RootDirectory.FullName.TrimEnd('/').Length + 1))
+				{
+					found = info;
+				}
+			}
+			freeBytes = (ulong)found.AvailableFreeSpace;
+			totalBytes = (ulong)found.TotalSize;
+			totalFreeBytes = (ulong)found.TotalFreeSpace;
+			return true;
+		}
+
 		/// <summary>
 		/// Designer layout; several fields are wired to handlers whose names don't match the
 		/// control's role.
@@ -2242,7 +2545,7 @@ namespace pspVideo9
 			applyPropertiesButton.Size = new System.Drawing.Size(64, 24);
 			applyPropertiesButton.TabIndex = 21;
 			applyPropertiesButton.Text = "Apply";
-			applyPropertiesButton.Click += new System.EventHandler(ApplyFileProperties);
+			applyPropertiesButton.Click += new System.EventHandler(SaveInfoButton_Click);
 			// 
 			// fileNameBox
 			// 
@@ -2294,7 +2597,7 @@ namespace pspVideo9
 			previewButton.Size = new System.Drawing.Size(112, 32);
 			previewButton.TabIndex = 14;
 			previewButton.Text = "Thumbnail from File";
-			previewButton.Click += new System.EventHandler(ThumbnailFromFile);
+			previewButton.Click += new System.EventHandler(ThumbnailButton_Click);
 			// 
 			// openFolderButton
 			// 
@@ -2306,7 +2609,7 @@ namespace pspVideo9
 			openFolderButton.Size = new System.Drawing.Size(112, 32);
 			openFolderButton.TabIndex = 13;
 			openFolderButton.Text = "Thumbnail from Video";
-			openFolderButton.Click += new System.EventHandler(ThumbnailFromVideo);
+			openFolderButton.Click += new System.EventHandler(EncodeButton_Click);
 			// 
 			// thumbnailBox
 			// 
