@@ -224,15 +224,13 @@ namespace pspVideo9
 			switch(queueMode)
 			{
 				case 1:													
-					// If sizeLabel still reads "Filesize:", no progress line was ever parsed. The
-					// pass is treated as failed and sent to cleanup instead of going on.
-					if(sizeLabel.Text != "Filesize:")
+					// If sizeLabel still reads the bare transStats2 label, no progress line was ever
+					// parsed. The pass is treated as failed and sent to cleanup instead of going on.
+					if(sizeLabel.Text != GetText("transStats2"))
 					{
-						// Substring(10, Length - 12) removes the 10-character label prefix and a
-						// 2-character unit suffix. This assumes the translated prefix is exactly
-						// 10 characters long, for example "Filesize: 1234kB" gives 1234. Any other
-						// length makes int.Parse throw, and nothing here catches it.
-						Encoder.SetEstimatedSize(int.Parse(sizeLabel.Text.Substring(10, sizeLabel.Text.Length - 12)));
+						// Removes the label and its space before the size and the 2-character unit
+						// suffix, for example "Filesize: 1234kB" gives 1234.
+						Encoder.SetEstimatedSize(int.Parse(sizeLabel.Text.Substring(GetText("transStats2").Length + 1, sizeLabel.Text.Length - GetText("transStats2").Length - 3)));
 						if(Encoder.GetPasses() == 1)
 						{
 							queueMode = 3;
@@ -250,9 +248,9 @@ namespace pspVideo9
 
 					break;
 				case 2:					
-					if(sizeLabel.Text != "Filesize:")
+					if(sizeLabel.Text != GetText("transStats2"))
 					{
-						Encoder.SetEstimatedSize(int.Parse(sizeLabel.Text.Substring(10, sizeLabel.Text.Length - 12)));
+						Encoder.SetEstimatedSize(int.Parse(sizeLabel.Text.Substring(GetText("transStats2").Length + 1, sizeLabel.Text.Length - GetText("transStats2").Length - 3)));
 					    queueMode = 3;
                     }
 					else
@@ -456,8 +454,8 @@ namespace pspVideo9
             }
 
 			// The widthBox and heightBox controls hold the profile's min and max rates, and
-			// SaveProfile passes them back in the same slots. The crop boxes are also loaded from
-			// differently named getters. Keep both directions in step when changing any of these.
+			// SaveProfile passes them back in the same slots. Keep both directions in step when
+			// changing any of these.
 			minRateBox.Text = sf.GetMinRate().ToString();
 			maxRateBox.Text = sf.GetMaxRate().ToString();
 			resolutionBox.Text = sf.GetResolution();
@@ -507,10 +505,10 @@ namespace pspVideo9
 			extraArgsBox.Text = sf.GetCustomFlags();			
 			cropCheck.Checked = sf.IsCropEnabled();
 			settingsGroup.Enabled = cropCheck.Checked;
-			cropLeftBox.Value = sf.GetCropTop();
-			cropTopBox.Value = sf.GetCropBottom();
-			cropRightBox.Value = sf.GetCropLeft();
-			cropBottomBox.Value = sf.GetCropRight();
+			cropTopBox.Value = sf.GetCropTop();
+			cropBottomBox.Value = sf.GetCropBottom();
+			cropLeftBox.Value = sf.GetCropLeft();
+			cropRightBox.Value = sf.GetCropRight();
 			avisynthPathBox.Text = sf.GetAvsFile();
 			removeProfileButton.Enabled = true;
 
@@ -560,7 +558,7 @@ namespace pspVideo9
 			{
 				Profile s = new Profile();
 				
-				s.SetValues(profileNameBox.Text, modeCombo.Text, videoBitrateCombo.Text, minRateBox.Text, maxRateBox.Text, resolutionBox.Text, fpsBox.Text, passesCombo.Text, profileAudioBitrateBox.Text, channelsCombo.Text, volumeBox.Text, sampleRateBox.Text, cropCheck.Checked, cropLeftBox.Text, cropTopBox.Text, cropRightBox.Text, cropBottomBox.Text, extraArgsBox.Text, avisynthPathBox.Text);
+				s.SetValues(profileNameBox.Text, modeCombo.Text, videoBitrateCombo.Text, minRateBox.Text, maxRateBox.Text, resolutionBox.Text, fpsBox.Text, passesCombo.Text, profileAudioBitrateBox.Text, channelsCombo.Text, volumeBox.Text, sampleRateBox.Text, cropCheck.Checked, cropTopBox.Text, cropBottomBox.Text, cropLeftBox.Text, cropRightBox.Text, extraArgsBox.Text, avisynthPathBox.Text);
 				ProfileStore.AddProfile(s);
 				
 				RefreshProfileLists();
@@ -581,7 +579,7 @@ namespace pspVideo9
 					ProfileStore.AddProfile(s);
 				}
 
-				s.SetValues(profileNameBox.Text, modeCombo.Text, videoBitrateCombo.Text, minRateBox.Text, maxRateBox.Text, resolutionBox.Text, fpsBox.Text, passesCombo.Text, profileAudioBitrateBox.Text, channelsCombo.Text, volumeBox.Text, sampleRateBox.Text, cropCheck.Checked, cropLeftBox.Text, cropTopBox.Text, cropRightBox.Text, cropBottomBox.Text, extraArgsBox.Text, avisynthPathBox.Text);
+				s.SetValues(profileNameBox.Text, modeCombo.Text, videoBitrateCombo.Text, minRateBox.Text, maxRateBox.Text, resolutionBox.Text, fpsBox.Text, passesCombo.Text, profileAudioBitrateBox.Text, channelsCombo.Text, volumeBox.Text, sampleRateBox.Text, cropCheck.Checked, cropTopBox.Text, cropBottomBox.Text, cropLeftBox.Text, cropRightBox.Text, extraArgsBox.Text, avisynthPathBox.Text);
 				ProfileStore.SaveProfiles(true);
 				RefreshProfileLists();
 				profileList.Text = s.getName();

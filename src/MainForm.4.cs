@@ -180,25 +180,25 @@ namespace pspVideo9
                 return false;
             }
             // Each crop edge must be an even number of pixels.
-            if ( cropLeftBox.Value % 2 == 1 )
+            if ( cropTopBox.Value % 2 == 1 )
             {
                 MessageBox.Show( GetText( "proMsgBoxText18" ), "PSP Video 9", MessageBoxButtons.OK, MessageBoxIcon.Warning );
 
                 return false;
             }
-            if ( cropTopBox.Value % 2 == 1 )
+            if ( cropBottomBox.Value % 2 == 1 )
             {
                 MessageBox.Show( GetText( "proMsgBoxText19" ), "PSP Video 9", MessageBoxButtons.OK, MessageBoxIcon.Warning );
 
                 return false;
             }
-            if ( cropRightBox.Value % 2 == 1 )
+            if ( cropLeftBox.Value % 2 == 1 )
             {
                 MessageBox.Show( GetText( "proMsgBoxText20" ), "PSP Video 9", MessageBoxButtons.OK, MessageBoxIcon.Warning );
 
                 return false;
             }
-            if ( cropBottomBox.Value % 2 == 1 )
+            if ( cropRightBox.Value % 2 == 1 )
             {
                 MessageBox.Show( GetText( "proMsgBoxText21" ), "PSP Video 9", MessageBoxButtons.OK, MessageBoxIcon.Warning );
 
@@ -522,7 +522,7 @@ namespace pspVideo9
         {
             string t = k;
             string[] l;
-            char[] m = { '\\' };
+            char[] m = { '\\', '/' };
             l = t.Split( m );
             int length;
             length = l.Length;

@@ -201,10 +201,9 @@ namespace pspVideo9
 			sharedData.Add("transTitle4", xmlList.Find("transTitle4").GetText());
 			sharedData.Add("transTitle5", xmlList.Find("transTitle5").GetText());
 			sharedData.Add("transTitle6", xmlList.Find("transTitle6").GetText());
-			// The "transTitle7" slot is filled with the "transTitle6" text, so anything that reads
-			// transTitle7 shows the transTitle6 title. "transTitle7" is never looked up in the
-			// language file.
-			sharedData.Add("transTitle7", xmlList.Find("transTitle6").GetText()); //using transtitle6
+			sharedData.Add("transTitle7", xmlList.Find("transTitle7").GetText());
+			sharedData.Add("transTitle8", xmlList.Find("transTitle8").GetText());
+			sharedData.Add("transTitle9", xmlList.Find("transTitle9").GetText());
 
 			//Assign MsgBox error/warning texts
 			sharedData.Add("transError1", xmlList.Find("transError1").GetText());

@@ -953,7 +953,7 @@ namespace pspVideo9
 			// 
 			// pspDriveCombo
 			// 
-			pspDriveCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			pspDriveCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
 			pspDriveCombo.Items.AddRange(new object[] {
 				"A:\\MP_ROOT\\100MNV01",
 				"B:\\MP_ROOT\\100MNV01",

@@ -61,9 +61,9 @@ namespace pspVideo9
             }
             try
             {
-                // The name is upper-cased for reading but WriteValue and DeleteValue use it
-                // unchanged; a non-string value makes the cast throw and null is returned.
-                return (string)key.GetValue(name.ToUpper());
+                // The name is read as given, as WriteValue and DeleteValue use it; a non-string
+                // value makes the cast throw and null is returned.
+                return (string)key.GetValue(name);
             }
             catch (Exception e)
             {

@@ -26,16 +26,17 @@ namespace pspVideo9
         }
 
         /// <summary>
-        /// The filename must contain a backslash; without one LastIndexOf returns -1 and Substring
-        /// throws.
+        /// The filename must contain a folder separator ('\' or '/'); without one LastIndexOfAny
+        /// returns -1 and Substring throws.
         /// </summary>
         public TranscodeJob(string filename, string title, string profile, int videoNumber, string outputDir, string tempDir)
         {
             fileNumber = videoNumber;
-            sourceFolder = filename.Substring(0, filename.LastIndexOf("\\"));
-            // The kept file name still starts with its backslash, so GetSourcePath can join folder
+            int cut = filename.LastIndexOfAny(new char[] { '\\', '/' });
+            sourceFolder = filename.Substring(0, cut);
+            // The kept file name still starts with its separator, so GetSourcePath can join folder
             // and name directly; the getters below trim it off.
-            sourceFileName = filename.Substring(filename.LastIndexOf("\\"), filename.Length - filename.LastIndexOf("\\"));
+            sourceFileName = filename.Substring(cut, filename.Length - cut);
             outputFolder = outputDir;
             string prefix = "M4V";
             // AVC profiles get the MAQ prefix and the 100ANV01 folder instead of M4V and 100MNV01;
@@ -55,7 +56,7 @@ namespace pspVideo9
         }
 
         /// <summary>
-        /// Folder plus the name that still carries its leading backslash gives the full source
+        /// Folder plus the name that still carries its leading separator gives the full source
         /// path.
         /// </summary>
         public string GetSourcePath()
@@ -65,7 +66,7 @@ namespace pspVideo9
 
         public string GetSourceFileName()
         {
-            return sourceFileName.Trim(new char[] { '\\' });
+            return sourceFileName.Trim(new char[] { '\\', '/' });
         }
 
         public string GetSourceFolder()
@@ -123,7 +124,7 @@ namespace pspVideo9
         /// </summary>
         public string BuildProgressMessage(int pass)
         {
-            string message = "Transcoding " + sourceFileName.Trim(new char[] { '\\' }) + " to " + outputFileName.Trim(new char[] { '\\' });
+            string message = "Transcoding " + sourceFileName.Trim(new char[] { '\\', '/' }) + " to " + outputFileName.Trim(new char[] { '\\' });
             if (GetPasses() == 2 && pass == 1)
             {
                 message += " (Pass 1)";

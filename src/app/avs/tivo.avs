@@ -1,0 +1,2 @@
+# TiVoToGo files are read through a DirectShow source (a TiVo DirectShow filter must be installed).
+DirectShowSource("<%inputfile%>")
