@@ -191,6 +191,9 @@ namespace pspVideo9
 				// creation time lands on the current file.
 				FileInfo f=new FileInfo(path+fileNameBox.Text);
 				f.CreationTime=csDate;
+				// This host keeps no creation time that can be set: Mono reports the earlier of
+				// the file's change and write times, so the write time carries the date.
+				f.LastWriteTime=csDate;
 				if(thmFile)
 				{
 					// The list is rebuilt first so the renamed entry exists to be reselected.

@@ -16,7 +16,7 @@ namespace pspVideo9.Tests
             {
                 app.WriteSettings(true, "English - United States [en-US]", "");
                 MainForm form = app.Start();
-                Assert.True(Ui.WaitFor(() => !form.Visible, 5));
+                Assert.True(Ui.WaitFor(() => !form.Visible, 5), Ui.LastMessage());
                 Assert.True(Ui.Do(() => Ui.Get<NotifyIcon>(form, "trayIcon").Visible));
                 Assert.Contains(Ui.EnumerateForms(), f => f is OptionsForm);
                 Ui.Click(form, "TrayIconDoubleClick");
