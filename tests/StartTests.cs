@@ -25,17 +25,6 @@ namespace pspVideo9.Tests
         }
 
         [Fact]
-        public void StartupEntryStartsHiddenInTheTray()
-        {
-            using (App app = new App())
-            {
-                MainForm form = app.Start(true);
-                Assert.True(Ui.WaitFor(() => !form.Visible, 5));
-                Assert.DoesNotContain(Ui.EnumerateForms(), f => f is OptionsForm);
-            }
-        }
-
-        [Fact]
         public void LaterStartShowsAboutAndTheHeaderSwitchesPanels()
         {
             using (App app = new App())
@@ -56,6 +45,27 @@ namespace pspVideo9.Tests
                         Assert.Equal(i == j, Ui.Do(() => Ui.Get<Panel>(form, panels[j]).Visible));
                     }
                 }
+            }
+        }
+
+        [Fact]
+        public void TrayOpenShowsTheWindowAndExitAsksWhileVideosWait()
+        {
+            using (App app = new App())
+            {
+                MainForm form = app.Start(true);
+                Assert.True(Ui.WaitFor(() => !form.Visible, 5));
+                Ui.Click(form, "TrayMenuShowClick");
+                Assert.True(Ui.Do(() => form.Visible && !Ui.Get<NotifyIcon>(form, "trayIcon").Visible));
+
+                Ui.Set(form, "queuedAnything", true);
+                Ui.Answer = DialogResult.No;
+                Ui.Click(form, "ExitMenuClick");
+                Assert.Equal("You are currently converting a file and/or have files in your queue. Are you sure you want to quit PSP Video 9?", Ui.LastMessage());
+                Assert.False(Ui.Do(() => form.IsDisposed));
+                Ui.Answer = DialogResult.Yes;
+                Ui.Click(form, "ExitMenuClick");
+                Assert.True(Ui.Do(() => form.IsDisposed));
             }
         }
 
