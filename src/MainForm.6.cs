@@ -99,7 +99,9 @@ namespace pspVideo9
 				// Drops the last three characters of the selected name and appends "THM", so the
 				// thumbnail sits beside the video with the same base name.
 				string filename=myComputerList.SelectedItems[0].Text.Substring(0,myComputerList.SelectedItems[0].Text.Length-3)+"THM";
-				myThumbnail.Save(myComputerPath.Text+@"\"+filename,System.Drawing.Imaging.ImageFormat.Jpeg);
+				// Image.Save hands the path to the native image library, which MONO_IOMAP does not
+				// reach, so the path is given in this host's form.
+				myThumbnail.Save((myComputerPath.Text+@"\"+filename).Replace('\\',Path.DirectorySeparatorChar),System.Drawing.Imaging.ImageFormat.Jpeg);
 			}
 		}
 		public void LoadThumbnail(string path)
