@@ -40,6 +40,10 @@ namespace pspVideo9.Tests
             ManualResetEvent ready = new ManualResetEvent(false);
             Thread thread = new Thread(() =>
             {
+                // An exception on the UI thread outside an Invoke (Mono's own painting, now and
+                // then, after a window closes) is written out instead of stopping at a dialog.
+                Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+                Application.ThreadException += (sender, e) => Console.WriteLine("UI thread: " + e.Exception);
                 created = new Control();
                 created.CreateControl();
                 IntPtr handle = created.Handle;
@@ -57,14 +61,24 @@ namespace pspVideo9.Tests
             invoker = created;
         }
 
+        /// <summary>Runs on the UI thread; a UI thread that stays busy fails the test.</summary>
         public static T Do<T>(Func<T> f)
         {
-            return (T)Invoker().Invoke(f);
+            IAsyncResult call = Invoker().BeginInvoke(f);
+            if (!call.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(120)))
+            {
+                throw new TimeoutException("The UI thread did not answer.");
+            }
+            return (T)Invoker().EndInvoke(call);
         }
 
         public static void Do(Action a)
         {
-            Invoker().Invoke(a);
+            Do<object>(() =>
+            {
+                a();
+                return null;
+            });
         }
 
         private static void CloseMessageBoxes()
