@@ -200,7 +200,7 @@ namespace pspVideo9 {
            //Store all settings
            Settings.SaveToFolder(Application.StartupPath,settings);
            //Store all profiles
-           ProfileStore.SaveProfiles(true);  
+           ProfileStore.SaveProfiles();  
         } catch(Exception ex) {
            MessageBox.Show("PSP Video 9 failed to close.\nPlease report this error and try reinstalling PSP Video 9.\n"+ex,"PSP Video 9",MessageBoxButtons.OK,MessageBoxIcon.Error);
         }     

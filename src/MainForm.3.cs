@@ -580,7 +580,7 @@ namespace pspVideo9
 				}
 
 				s.SetValues(profileNameBox.Text, modeCombo.Text, videoBitrateCombo.Text, minRateBox.Text, maxRateBox.Text, resolutionBox.Text, fpsBox.Text, passesCombo.Text, profileAudioBitrateBox.Text, channelsCombo.Text, volumeBox.Text, sampleRateBox.Text, cropCheck.Checked, cropTopBox.Text, cropBottomBox.Text, cropLeftBox.Text, cropRightBox.Text, extraArgsBox.Text, avisynthPathBox.Text);
-				ProfileStore.SaveProfiles(true);
+				ProfileStore.SaveProfiles();
 				RefreshProfileLists();
 				profileList.Text = s.getName();
 				removeProfileButton.Enabled = false;

@@ -69,7 +69,7 @@ namespace pspVideo9
         public void AddProfile(Profile profile)
         {
             table[profile.getName()] = profile;
-            SaveProfiles(true);
+            SaveProfiles();
         }
 
         public void RemoveProfile(object name)
@@ -78,19 +78,14 @@ namespace pspVideo9
         }
 
         /// <summary>
-        /// Writes every profile to profiles.xml; without overwrite an existing file is kept.
+        /// Writes every profile to profiles.xml.
         /// </summary>
-        public void SaveProfiles(bool overwrite)
+        public void SaveProfiles()
         {
-            string path = folder + "\\profiles.xml";
-            if (!overwrite && File.Exists(path))
-            {
-                return;
-            }
             profiles = new Profile[table.Count];
             table.Values.CopyTo(profiles, 0);
             XmlSerializer serializer = new XmlSerializer(typeof(ProfileList));
-            using (TextWriter writer = new StreamWriter(path))
+            using (TextWriter writer = new StreamWriter(folder + "\\profiles.xml"))
             {
                 serializer.Serialize(writer, this);
             }

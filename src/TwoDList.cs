@@ -17,15 +17,15 @@ namespace pspVideo9
         [XmlElement("entry")]
         public TwoDEntry[] entries = new TwoDEntry[0];
 
-        private string folder;
-
         public TwoDList()
         {
         }
 
+        /// <summary>
+        /// An empty list, for a file in the folder that could not be read.
+        /// </summary>
         public TwoDList(string folder)
         {
-            this.folder = folder;
         }
 
         /// <summary>
@@ -38,9 +38,7 @@ namespace pspVideo9
                 XmlSerializer serializer = new XmlSerializer(typeof(TwoDList));
                 using (XmlReader reader = XmlReader.Create(folder + "\\" + file, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null }))
                 {
-                    TwoDList list = (TwoDList)serializer.Deserialize(reader);
-                    list.folder = folder;
-                    return list;
+                    return (TwoDList)serializer.Deserialize(reader);
                 }
             }
             catch (Exception)

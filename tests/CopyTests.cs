@@ -115,7 +115,7 @@ namespace pspVideo9.Tests
                 Video(app.Psp, "M4V10001.MP4", "One");
                 MainForm form = app.Start();
                 Ui.Click(form, "ShowOptionsPanel");
-                DriveInfo drive = DriveInfo.GetDrives().Where(d => app.Psp.StartsWith(d.RootDirectory.FullName.TrimEnd('/') + "/")).OrderBy(d => d.Name.Length).Last();
+                DriveInfo drive = App.DriveOf(app.Psp);
                 long movies = new DirectoryInfo("/Q/MP_ROOT").GetFiles("*", SearchOption.AllDirectories).Sum(f => f.Length);
                 Assert.Equal("Free Space: " + (drive.AvailableFreeSpace / 1024 / 1024).ToString("n0", System.Globalization.NumberFormatInfo.InvariantInfo) + " MB", Ui.Text(form, "freeSpaceLabel"));
                 Assert.Equal("Total Space: " + (drive.TotalSize / 1024 / 1024).ToString("n0", System.Globalization.NumberFormatInfo.InvariantInfo) + " MB", Ui.Text(form, "totalSpaceLabel"));

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -240,6 +241,12 @@ namespace pspVideo9.Tests
             });
             File.WriteAllText(Settings, settingsText);
             File.WriteAllText(Profiles, profilesText);
+        }
+
+        /// <summary>The mounted file system the folder lies on.</summary>
+        public static DriveInfo DriveOf(string folder)
+        {
+            return DriveInfo.GetDrives().Where(d => folder.StartsWith(d.RootDirectory.FullName.TrimEnd('/') + "/")).OrderBy(d => d.Name.Length).Last();
         }
 
         /// <summary>Makes a short clip with a test picture and a tone.</summary>

@@ -122,7 +122,7 @@ namespace pspVideo9.Tests
             {
                 File.WriteAllText(Path.Combine(app.Output, "M4V10001.MP4"), "small video");
                 File.WriteAllText(Path.Combine(app.Output, "M4V10001.THM"), "thumbnail");
-                DriveInfo drive = DriveInfo.GetDrives().Where(d => app.Psp.StartsWith(d.RootDirectory.FullName.TrimEnd('/') + "/")).OrderBy(d => d.Name.Length).Last();
+                DriveInfo drive = App.DriveOf(app.Psp);
                 using (FileStream huge = File.Create(Path.Combine(app.Output, "M4V10002.MP4")))
                 {
                     huge.SetLength(drive.AvailableFreeSpace + (1L << 30));
