@@ -248,6 +248,8 @@ namespace pspVideo9
                     // Minutes are converted to timer milliseconds, e.g. 5 becomes 5 * 60 * 1000 =
                     // 300000.
                     this.queueTimer.Interval = Int32.Parse( this.settings.GetAutoQTime() ) * 60 * 1000;
+                    // A tick that found no folder yet stopped the timer: a ticked box runs it again.
+                    this.queueTimer.Enabled = this.autoQueueCheck.Checked;
                 }
                 if ( this.settings.GetAutoCTime() != "" )
                 {

@@ -433,7 +433,8 @@ namespace pspVideo9
     private void AutoQueueTick(object sender, EventArgs e)
     {
       // The timer is stopped while the folder is scanned so a slow scan or an open message box
-      // does not start ticks that overlap. It is started again at the end, even after an error.
+      // does not start ticks that overlap. It is started again at the end, even after an error,
+      // but not when the folder does not exist: Save starts it again.
       queueTimer.Stop();
       if (verboseLogCheck.Checked)
         logBox.Text = logBox.Text + "*** Automatic Queue Tick" + Environment.NewLine;

@@ -270,6 +270,9 @@ namespace pspVideo9
 		{
 			if (disposing && components != null)
 			{
+				// Mono's NotifyIcon does not join the container it is given; left to its finalizer,
+				// it is taken down after the message loop has ended, which crashes or hangs the exit.
+				trayIcon.Dispose();
 				components.Dispose();
 			}
 			base.Dispose(disposing);

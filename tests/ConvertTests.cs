@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using pspVideo9;
 using Xunit;
@@ -157,13 +158,26 @@ namespace pspVideo9.Tests
             }
         }
 
+        /// <summary>Whether the process still runs with the file on its command line.</summary>
+        private static bool Reads(string process, string file)
+        {
+            try
+            {
+                return File.ReadAllText(Path.Combine(process, "cmdline")).Contains(file);
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
         [Fact]
         public void AbortAndAFailingInputCleanUpAndTheQueueMovesOn()
         {
             using (App app = new App())
             {
                 string input = Path.Combine(Ui.Folder, "temp");
-                string longClip = App.Clip(input, "long.avi", 120);
+                string longClip = App.Clip(input, "long.avi", 600);
                 string shortClip = App.Clip(input, "short.avi");
                 string bad = Path.Combine(input, "bad.avi");
                 File.WriteAllText(bad, "this is not a video");
@@ -177,6 +191,8 @@ namespace pspVideo9.Tests
                 Ui.Answer = DialogResult.Yes;
                 Ui.Click(form, "OnCancelConversionClick");
                 Assert.Equal("Are you sure you want to abort the current conversion?", Ui.LastMessage());
+                Thread.Sleep(3000);
+                Assert.DoesNotContain(Directory.GetDirectories("/proc"), process => Reads(process, "long.avi"));
                 Assert.True(Ui.WaitFor(() => Idle(form), 120), Ui.Text(form, "titleLabel"));
                 Assert.False(File.Exists(partial));
                 Assert.False(File.Exists(partial.Replace(".MP4", "-0.log")));

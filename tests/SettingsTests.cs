@@ -101,8 +101,13 @@ namespace pspVideo9.Tests
                 Ui.SetText(form, "pspPathBox", watched);
                 Ui.Call(form, "UpdatePspStatus");
                 Assert.True(Ui.Do(() => Ui.Get<CheckBox>(form, "autoQueueCheck").Enabled && !Ui.Get<Label>(form, "pspNotFoundLabel").Visible));
+                // Ticked first, as a user does: the first tick finds no folder and stops the timer.
+                Ui.Do(() => Ui.Get<CheckBox>(form, "autoQueueCheck").Checked = true);
+                Assert.True(Ui.WaitFor(() => !Ui.Get<Timer>(form, "queueTimer").Enabled, 10));
                 Ui.SetText(form, "autoQueueFolderBox", watched);
                 Ui.SetText(form, "minutesOldBox", "30");
+                Ui.Click(form, "SaveSettings");
+                Assert.True(Ui.Do(() => Ui.Get<Timer>(form, "queueTimer").Enabled && Ui.Get<Timer>(form, "queueTimer").Interval == 30 * 60 * 1000));
                 Ui.Do(() =>
                 {
                     // One tick of the queue timer, which the tick starts again.

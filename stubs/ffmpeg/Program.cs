@@ -195,8 +195,9 @@ class Program
             line.Append('"').Append(argument.Replace("\\", "\\\\").Replace("\"", "\\\"")).Append("\" ");
         }
         Process ffmpeg = new Process();
-        ffmpeg.StartInfo.FileName = "ffmpeg";
-        ffmpeg.StartInfo.Arguments = "-hide_banner " + line;
+        // Abort kills this front end: setpriv has the kernel kill ffmpeg with it.
+        ffmpeg.StartInfo.FileName = "setpriv";
+        ffmpeg.StartInfo.Arguments = "--pdeathsig KILL ffmpeg -hide_banner " + line;
         ffmpeg.StartInfo.UseShellExecute = false;
         ffmpeg.StartInfo.RedirectStandardOutput = true;
         ffmpeg.StartInfo.RedirectStandardError = true;
