@@ -64,18 +64,26 @@ namespace pspVideo9
         {
             string video = folder + "\\" + videoFileName;
             string thumbnail = video.Substring(0, video.Length - 4) + ".THM";
+            // The old thumbnail stays until a new one is made.
+            string newThumbnail = thumbnail + ".new";
             Process ffmpeg = new Process();
             ffmpeg.StartInfo.FileName = (Application.StartupPath + "\\apps\\ffmpeg.exe").Replace('\\', Path.DirectorySeparatorChar);
-            ffmpeg.StartInfo.Arguments = "-y -i \"" + video + "\" -f image2 -ss " + secondsBox.Value + " -vframes 1 -s 160x120 -an \"" + thumbnail + "\"";
+            // The typed text: after a failed attempt, Mono's NumericUpDown keeps the old Value.
+            ffmpeg.StartInfo.Arguments = "-y -i \"" + video + "\" -f image2 -ss " + secondsBox.Text + " -vframes 1 -s 160x120 -an \"" + newThumbnail + "\"";
             ffmpeg.StartInfo.UseShellExecute = false;
             ffmpeg.StartInfo.CreateNoWindow = true;
             bool made = false;
             try
             {
-                File.Delete(thumbnail);
+                File.Delete(newThumbnail);
                 ffmpeg.Start();
                 ffmpeg.WaitForExit();
-                made = ffmpeg.ExitCode == 0 && File.Exists(thumbnail);
+                made = ffmpeg.ExitCode == 0 && File.Exists(newThumbnail);
+                if (made)
+                {
+                    File.Delete(thumbnail);
+                    File.Move(newThumbnail, thumbnail);
+                }
             }
             catch (Exception)
             {

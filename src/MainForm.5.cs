@@ -187,7 +187,8 @@ namespace pspVideo9
     {
       if (sourceDragArmed)
       {
-        if (!(e.Button == MouseButtons.Right))
+        // Only while the pressing button is held: under Mono a drag holds the mouse until a click.
+        if (e.Button != MouseButtons.None && e.Button != MouseButtons.Right)
         {
           // The "PSP" text marks a drag that started in this list. DestListDragDrop checks for
           // that exact text, so both strings must change together.
@@ -208,8 +209,7 @@ namespace pspVideo9
         UpdateDiskUsage();
       }
       
-      // Both flags are cleared so the next mouse move does not start a fresh drag until a button
-      // is pressed again.
+      // Both flags are cleared so a drag needs a new press in a list.
       sourceDragArmed = false;
       destDragArmed = false;
     }
@@ -232,7 +232,7 @@ namespace pspVideo9
 
       if (destDragArmed)
       {
-        if (!(e.Button == MouseButtons.Right))
+        if (e.Button != MouseButtons.None && e.Button != MouseButtons.Right)
         {
           // "PC" is matched in SourceListDragDrop, and a drop there copies from this list to the
           // computer folder.

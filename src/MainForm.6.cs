@@ -69,7 +69,7 @@ namespace pspVideo9
 			}
 			try
 			{
-				EncodeForm encodeForm=new EncodeForm(this,sourcePathBox.Text,myComputerList.SelectedItems[0].Text,sharedData);
+				EncodeForm encodeForm=new EncodeForm(this,myComputerPath.Text,myComputerList.SelectedItems[0].Text,sharedData);
 				encodeForm.Show();
 			}
 			catch(Exception ex)

@@ -256,6 +256,13 @@ namespace pspVideo9
 		public MainForm()
 		{
 			InitializeComponent();
+			// Mono scales the layout to the host's font when the window loads, after its tab
+			// controls have already moved their right-anchored controls for the new width, so
+			// those land out of the window: scaled here, before there are handles. The Resize
+			// handler sized the copy panels before they were scaled: it sizes them again.
+			ApplyAutoScaling();
+			AutoScale = false;
+			OnFormResize(this, EventArgs.Empty);
 		}
 
 		/// <summary>
@@ -2396,7 +2403,7 @@ namespace pspVideo9
 			otherFilesLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			otherFilesLabel.Location = new System.Drawing.Point(200, 40);
 			otherFilesLabel.Name = "lblMSOther";
-			otherFilesLabel.Size = new System.Drawing.Size(176, 16);
+			otherFilesLabel.Size = new System.Drawing.Size(176, 20);
 			otherFilesLabel.TabIndex = 4;
 			otherFilesLabel.Text = "Other Files:";
 			// 
@@ -2405,7 +2412,7 @@ namespace pspVideo9
 			movieFilesLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			movieFilesLabel.Location = new System.Drawing.Point(200, 16);
 			movieFilesLabel.Name = "lblMSMovies";
-			movieFilesLabel.Size = new System.Drawing.Size(176, 16);
+			movieFilesLabel.Size = new System.Drawing.Size(176, 20);
 			movieFilesLabel.TabIndex = 3;
 			movieFilesLabel.Text = "Movies Files:";
 			// 
@@ -2414,7 +2421,7 @@ namespace pspVideo9
 			totalSpaceLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			totalSpaceLabel.Location = new System.Drawing.Point(200, 88);
 			totalSpaceLabel.Name = "lblMSTotal";
-			totalSpaceLabel.Size = new System.Drawing.Size(176, 16);
+			totalSpaceLabel.Size = new System.Drawing.Size(176, 20);
 			totalSpaceLabel.TabIndex = 2;
 			totalSpaceLabel.Text = "Total Space:";
 			// 
@@ -2423,7 +2430,7 @@ namespace pspVideo9
 			freeSpaceLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			freeSpaceLabel.Location = new System.Drawing.Point(200, 64);
 			freeSpaceLabel.Name = "lblMSFree";
-			freeSpaceLabel.Size = new System.Drawing.Size(176, 16);
+			freeSpaceLabel.Size = new System.Drawing.Size(176, 20);
 			freeSpaceLabel.TabIndex = 1;
 			freeSpaceLabel.Text = "Free Space:";
 			// 

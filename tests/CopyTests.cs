@@ -120,6 +120,16 @@ namespace pspVideo9.Tests
                 Assert.Equal("Free Space: " + (drive.AvailableFreeSpace / 1024 / 1024).ToString("n0", System.Globalization.NumberFormatInfo.InvariantInfo) + " MB", Ui.Text(form, "freeSpaceLabel"));
                 Assert.Equal("Total Space: " + (drive.TotalSize / 1024 / 1024).ToString("n0", System.Globalization.NumberFormatInfo.InvariantInfo) + " MB", Ui.Text(form, "totalSpaceLabel"));
                 Assert.Equal("Movies Files: " + (movies / 1024 / 1024) + " MB", Ui.Text(form, "movieFilesLabel"));
+                foreach (string figure in new[] { "movieFilesLabel", "otherFilesLabel", "freeSpaceLabel", "totalSpaceLabel" })
+                {
+                    // Inside the window, and tall enough for a line of its text (else none is drawn).
+                    Assert.True(Ui.Do(() =>
+                    {
+                        Label label = Ui.Get<Label>(form, figure);
+                        return form.ClientRectangle.Contains(form.RectangleToClient(label.RectangleToScreen(label.ClientRectangle)))
+                            && TextRenderer.MeasureText(label.Text, label.Font).Height <= label.Height;
+                    }), figure);
+                }
                 decimal[] slices = Ui.Do(() => Ui.Get<System.Drawing.PieChart.PieChartControl>(form, "pieChart").Values);
                 Assert.Equal(100m, Math.Round(slices.Sum(), 6));
                 Assert.Equal(Math.Round((decimal)movies / drive.TotalSize * 100, 6), Math.Round(slices[1], 6));
@@ -174,19 +184,27 @@ namespace pspVideo9.Tests
         {
             using (App app = new App())
             {
-                Video(app.Output, "M4V10001.MP4", "One");
-                File.Delete(Path.Combine(app.Output, "M4V10001.THM"));
+                string avc = app.Output.Replace("100MNV01", "100ANV01");
+                Video(avc, "MAQ10001.MP4", "One");
+                string old = Path.Combine(avc, "MAQ10001.THM");
                 MainForm form = app.Start();
                 Ui.Click(form, "ShowOptionsPanel");
-                Select(form, "myComputerList", "M4V10001.MP4");
+                Ui.Do(() => Ui.Get<ComboBox>(form, "sourceFolderTypeBox").SelectedItem = "AVC Folder");
+                Select(form, "myComputerList", "MAQ10001.MP4");
                 Ui.Click(form, "EncodeButton_Click");
                 EncodeForm dialog = Ui.Do(() => Ui.EnumerateForms().OfType<EncodeForm>().Single());
-                Ui.Do(() =>
+                Action<string> create = seconds => Ui.Do(() =>
                 {
-                    dialog.Controls.OfType<GroupBox>().Single().Controls.OfType<NumericUpDown>().Single().Value = 1;
+                    dialog.Controls.OfType<GroupBox>().Single().Controls.OfType<NumericUpDown>().Single().Text = seconds;
                     dialog.Controls.OfType<Button>().First().PerformClick();
                 });
-                using (System.Drawing.Image thumbnail = System.Drawing.Image.FromFile(Path.Combine(app.Output, "M4V10001.THM")))
+                // A time past the video's end makes none and keeps the old thumbnail.
+                create("60");
+                Assert.Equal("No thumbnail could be made. Choose a time within the video.", Ui.LastMessage());
+                Assert.Equal(File.ReadAllBytes(Path.Combine(Ui.Folder, "nothumb.gif")), File.ReadAllBytes(old));
+                // The time typed next is the one used.
+                create("1");
+                using (System.Drawing.Image thumbnail = System.Drawing.Image.FromFile(old))
                 {
                     Assert.Equal(new System.Drawing.Size(160, 120), thumbnail.Size);
                 }
