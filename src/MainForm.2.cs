@@ -365,9 +365,8 @@ namespace pspVideo9 {
                if(queueMode!=0) {
                   AppendLog("*** Queueing: "+openConvertFolder.FileName);
                   ListViewItem lvMonitorItems=new System.Windows.Forms.ListViewItem(openConvertFolder.FileName);
-                  // Drops the last four characters as the extension, so "clip.avi" gives "clip";
-                  // shorter or longer extensions are cut wrongly.
-                  string fileName=GetFileName(openConvertFolder.FileName).Substring(0,GetFileName(openConvertFolder.FileName).Length-4);
+                  // Drops the extension, so "clip.avi" gives "clip" and "show.tivo" gives "show".
+                  string fileName=System.IO.Path.GetFileNameWithoutExtension(GetFileName(openConvertFolder.FileName));
                   ListViewItem.ListViewSubItem input=new System.Windows.Forms.ListViewItem.ListViewSubItem(lvMonitorItems,fileName);
                   ListViewItem.ListViewSubItem output=new System.Windows.Forms.ListViewItem.ListViewSubItem(lvMonitorItems,transcodeProfileCombo.Text);
                   lvMonitorItems.SubItems.Add(input);
@@ -421,7 +420,7 @@ namespace pspVideo9 {
                //Multi file convert
                AppendLog("*** Queueing: "+convertFiles[x]);
                ListViewItem lvMonitorItems=new System.Windows.Forms.ListViewItem(convertFiles[x]);
-               string fileName=GetFileName(convertFiles[x]).Substring(0,GetFileName(convertFiles[x]).Length-4);
+               string fileName=System.IO.Path.GetFileNameWithoutExtension(GetFileName(convertFiles[x]));
                ListViewItem.ListViewSubItem input=new System.Windows.Forms.ListViewItem.ListViewSubItem(lvMonitorItems,fileName);
                ListViewItem.ListViewSubItem output=new System.Windows.Forms.ListViewItem.ListViewSubItem(lvMonitorItems,transcodeProfileCombo.Text);
                lvMonitorItems.SubItems.Add(input);
@@ -433,7 +432,10 @@ namespace pspVideo9 {
       }
       
       private void OnRemoveQueueItemClick(object sender, System.EventArgs e) {
-         // Assumes an item is selected; with no selection, SelectedItems[0] throws.
+         // The button stays enabled when the selection is cleared; then there is nothing to remove.
+         if(queueList.SelectedItems.Count==0) {
+            return;
+         }
          DialogResult result=MessageBox.Show(GetText("convertMsgBoxText2")+queueList.SelectedItems[0].Text, GetText("convertMsgBoxTitle2"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
          if(result==DialogResult.Yes) {
             queueList.Items.Remove(queueList.SelectedItems[0]);
@@ -458,7 +460,7 @@ namespace pspVideo9 {
          openp9Folder.Title=GetText("convertOpenDlgTitle");
          if(openp9Folder.ShowDialog()==DialogResult.OK) {
             jobFileNameLabel.Text=openp9Folder.FileName;
-            jobTitleBox.Text=GetFileName(jobFileNameLabel.Text).Substring(0,GetFileName(jobFileNameLabel.Text).Length-4);
+            jobTitleBox.Text=System.IO.Path.GetFileNameWithoutExtension(GetFileName(jobFileNameLabel.Text));
          }
       }
       
@@ -517,7 +519,7 @@ namespace pspVideo9 {
       }
       
       private void StartConversion(string inFile,string outFile) {
-         string strOutput=GetFileName(inFile).Substring(0,GetFileName(inFile).Length-4);
+         string strOutput=System.IO.Path.GetFileNameWithoutExtension(GetFileName(inFile));
          StartConversion(inFile,strOutput,outFile);
       }
       

@@ -587,8 +587,8 @@ namespace pspVideo9
                 freeSpaceLabel.Text = GetText( "msTitle3" ) + ": " + FormatSize( (long)HardDiskFreeSpace );
                 totalSpaceLabel.Text = GetText( "msTitle4" ) + ": " + FormatSize( (long)driveTotal );
                 // Only the MP_ROOT folder at the drive root counts as video space, whatever folder
-                // the label shows.
-                long folderSize = GetDirectorySize( drive + "\\MP_ROOT" );
+                // the label shows; a drive without one has none.
+                long folderSize = Directory.Exists( drive + "\\MP_ROOT" ) ? GetDirectorySize( drive + "\\MP_ROOT" ) : 0;
                 movieFilesLabel.Text = GetText( "msTitle1" ) + ": " + FormatSize( folderSize );
                 // Other space is the used space minus the MP_ROOT tree. For example, total 1000,
                 // free 400 and folder 300 give 1000 - 400 - 300 = 300.
@@ -782,8 +782,16 @@ namespace pspVideo9
             }
             fs = new FileStream( hh, FileMode.Open, FileAccess.Read );
 
-            thumbnailBox.Image = Image.FromStream( fs );
-            fs.Close();
+            // The picture is copied, as an image read from a stream needs the stream for its life.
+            try
+            {
+                using ( Image image = Image.FromStream( fs ) )
+                    thumbnailBox.Image = new Bitmap( image );
+            }
+            finally
+            {
+                fs.Close();
+            }
             fileTypeBox.Text = myComputerList.SelectedItems[ 0 ].SubItems[ 2 ].Text;
             fileNameBox.Text = myComputerList.SelectedItems[ 0 ].Text;
             FileInfo ff = new FileInfo( myComputerPath.Text + "\\" + myComputerList.SelectedItems[ 0 ].Text );

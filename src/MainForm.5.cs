@@ -47,10 +47,16 @@ namespace pspVideo9
         FS = new FileStream(destPathLabel.Text + "\\" + pn, FileMode.Open, FileAccess.Read);
       else
         FS = new FileStream(Application.StartupPath + "\\nothumb.gif", FileMode.Open, FileAccess.Read);
-      thumbnailBox.Image = Image.FromStream(FS);
-      // The stream is closed right after Image.FromStream, but a GDI+ image can still read from
-      // its stream later, so drawing the thumbnail afterwards may fail.
-      FS.Close();
+      // The picture is copied, as a GDI+ image read from a stream needs the stream for its life.
+      try
+      {
+        using (Image image = Image.FromStream(FS))
+          thumbnailBox.Image = new Bitmap(image);
+      }
+      finally
+      {
+        FS.Close();
+      }
 
       // Sub-item 2 is the file type column, so RefreshFileList must fill at least three columns
       // for each item.
@@ -90,7 +96,10 @@ namespace pspVideo9
       {
         Proc.Start();         
       }
-      catch (Exception){}
+      catch (Exception ex)
+      {
+        MessageBox.Show("Error: " + ex.Message, "PSP Video 9", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+      }
 
     }
 
@@ -234,8 +243,8 @@ namespace pspVideo9
       {
         if (e.Button != MouseButtons.None && e.Button != MouseButtons.Right)
         {
-          // "PC" is matched in SourceListDragDrop, and a drop there copies from this list to the
-          // computer folder.
+          // "PC" is matched in SourceListDragDrop, which the designer wires to the PSP list: a drop
+          // there copies from this list (My Computer) to the PSP folder.
           destFileList.DoDragDrop("PC", DragDropEffects.Copy | DragDropEffects.Move);
         }
       }
@@ -433,8 +442,9 @@ namespace pspVideo9
     private void AutoQueueTick(object sender, EventArgs e)
     {
       // The timer is stopped while the folder is scanned so a slow scan or an open message box
-      // does not start ticks that overlap. It is started again at the end, even after an error,
-      // but not when the folder does not exist: Save starts it again.
+      // does not start ticks that overlap. It is started again at the end, even after an error.
+      // A missing folder (an unplugged device) starts it again too once minutes are saved; before
+      // that, with the timer still at its default interval, Save starts it.
       queueTimer.Stop();
       if (verboseLogCheck.Checked)
         logBox.Text = logBox.Text + "*** Automatic Queue Tick" + Environment.NewLine;
@@ -444,7 +454,11 @@ namespace pspVideo9
       try
       {
         if (!Directory.Exists(Source)) //ie: G:\MP_ROOT\100MNV01
+        {
+          if (settings.GetAutoQTime() != "")
+            queueTimer.Start();
           return;
+        }
 
         int fileCount = 0;
         
@@ -500,10 +514,11 @@ namespace pspVideo9
             // reports it.
             DateTime DestDateTime = DateTime.Now.AddMinutes(-int.Parse(minutesOldBox.Text));
 
-            // Nothing records which files were handled, so a video is picked up again on each tick
-            // until it is older than the limit.
-            if (DateTime.Compare(fileTS, DestDateTime) > 0)
+            // Each video is taken once: it is recorded with its time, and later ticks inside the
+            // window pass it over.
+            if (DateTime.Compare(fileTS, DestDateTime) > 0 && !autoQueuedFiles.Contains(Filename + "|" + fileTS.Ticks))
             {
+              autoQueuedFiles.Add(Filename + "|" + fileTS.Ticks);
               // A queueMode of 0 converts each video at once instead of adding it to the queue
               // list.
               if (queueMode != 0)

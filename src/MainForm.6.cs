@@ -95,6 +95,7 @@ namespace pspVideo9
 				// The 160x120 thumbnail is what gets written to the THM file below, not the
 				// full-size image.
 				Image myThumbnail=myBitmap.GetThumbnailImage(160,120,myCallback,IntPtr.Zero);
+				myBitmap.Dispose();
 				thumbnailBox.Image=myThumbnail;
 				// Drops the last three characters of the selected name and appends "THM", so the
 				// thumbnail sits beside the video with the same base name.
@@ -107,10 +108,17 @@ namespace pspVideo9
 		public void LoadThumbnail(string path)
 		{
 			// Loading through a stream that is closed afterwards keeps the file from staying
-			// locked by the Image.
+			// locked by the Image; the picture is copied, as an image needs its stream for its life.
 			FileStream fileStream = new FileStream(path, FileMode.Open, FileAccess.Read);
-			thumbnailBox.Image = Image.FromStream(fileStream);
-			fileStream.Close();
+			try
+			{
+				using (Image image = Image.FromStream(fileStream))
+					thumbnailBox.Image = new Bitmap(image);
+			}
+			finally
+			{
+				fileStream.Close();
+			}
 		}
 		public bool ThumbnailAbort()
 		{
@@ -155,6 +163,8 @@ namespace pspVideo9
 						}
 						catch(Exception)
 						{
+							mvt.Dispose();
+							throw;
 						}
 						mvt.Dispose();
 					}

@@ -245,6 +245,7 @@ namespace pspVideo9
 		private TwoDList avsList;
 		private int queueMode;
 		private bool queuedAnything;
+		private ArrayList autoQueuedFiles = new ArrayList();
 		private int syncMode;
 		private TranscodeJob Encoder;
 		private FfmpegJob currentJob;

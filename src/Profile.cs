@@ -293,6 +293,8 @@ namespace pspVideo9
             qscale = source.qscale;
             minrate = source.minrate;
             maxrate = source.maxrate;
+            qmin = source.qmin;
+            qmax = source.qmax;
             resolution = source.resolution;
             framerate = source.framerate;
             passes = source.passes;

@@ -69,7 +69,10 @@ namespace pspVideo9
             {
                 return null;
             }
-            
+            finally
+            {
+                key.Close();
+            }
         }
 
         public bool WriteValue(string name, object value)
@@ -78,8 +81,8 @@ namespace pspVideo9
             {
                 RegistryKey root = rootKey;
                 // CreateSubKey opens the key for writing and creates it if it does not exist.
-                RegistryKey key = root.CreateSubKey(subKeyPath);
-                key.SetValue(name, value);
+                using (RegistryKey key = root.CreateSubKey(subKeyPath))
+                    key.SetValue(name, value);
                 return true;
             }
             catch (Exception e)
@@ -93,14 +96,16 @@ namespace pspVideo9
             try
             {
                 RegistryKey root = rootKey;
-                RegistryKey key = root.CreateSubKey(subKeyPath);
+                // Opened for writing, not created: a missing key has nothing to delete.
+                RegistryKey key = root.OpenSubKey(subKeyPath, true);
                 if (key == null)
                 {
                     return true;
                 }
                 // DeleteValue throws when the value does not exist, so a missing value returns
                 // false.
-                key.DeleteValue(name);
+                using (key)
+                    key.DeleteValue(name);
                 return true;
             }
             catch (Exception e)
@@ -117,6 +122,7 @@ namespace pspVideo9
                 RegistryKey key = root.OpenSubKey(subKeyPath);
                 if (key != null)
                 {
+                    key.Close();
                     // The subkey path and everything under it is deleted, not just one value.
                     root.DeleteSubKeyTree(subKeyPath);
                 }
@@ -139,7 +145,8 @@ namespace pspVideo9
                 RegistryKey key = root.OpenSubKey(subKeyPath);
                 if (key != null)
                 {
-                    return key.SubKeyCount;
+                    using (key)
+                        return key.SubKeyCount;
                 }
                 return 0;
             }
@@ -157,7 +164,8 @@ namespace pspVideo9
                 RegistryKey key = root.OpenSubKey(subKeyPath);
                 if (key != null)
                 {
-                    return key.ValueCount;
+                    using (key)
+                        return key.ValueCount;
                 }
                 return 0;
             }

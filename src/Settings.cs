@@ -249,15 +249,21 @@ namespace pspVideo9
         }
 
         /// <summary>
-        /// Overwrites settings.xml in the given folder; the writer is not closed if serialization
+        /// Overwrites settings.xml in the given folder; the writer is closed even if serialization
         /// throws.
         /// </summary>
         public static void SaveToFolder(string directory, Settings settings)
         {
             XmlSerializer serializer = new XmlSerializer(typeof(Settings));
             TextWriter writer = new StreamWriter(directory + "\\settings.xml");
-            serializer.Serialize(writer, settings);
-            writer.Close();
+            try
+            {
+                serializer.Serialize(writer, settings);
+            }
+            finally
+            {
+                writer.Close();
+            }
         }
 
         /// <summary>
@@ -270,8 +276,14 @@ namespace pspVideo9
             XmlSerializer serializer = new XmlSerializer(typeof(Settings));
             TextReader reader = new StreamReader(directory + "\\settings.xml");
             XmlReader xmlReader = XmlReader.Create(reader, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null });
-            settings = (Settings)serializer.Deserialize(xmlReader);
-            reader.Close();
+            try
+            {
+                settings = (Settings)serializer.Deserialize(xmlReader);
+            }
+            finally
+            {
+                reader.Close();
+            }
             return settings;
         }
     }

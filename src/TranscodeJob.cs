@@ -188,8 +188,8 @@ namespace pspVideo9
                       return "";
                   }
 
-                  // The "hh" format is the 12-hour clock with no AM/PM marker.
-                  args = args + "-title \"<%title%>\" -timestamp \"" + System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss") + "\" -bitexact ";
+                  // The timestamp is in the 24-hour clock.
+                  args = args + "-title \"<%title%>\" -timestamp \"" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\" -bitexact ";
 
 
                   if (videoProfile.GetVolume() != 100)
@@ -249,7 +249,7 @@ namespace pspVideo9
               }
               else if (videoProfile.GetMode().StartsWith("AVC >"))
               {
-                  args = args + "-title \"<%title%>\" -timestamp \"" + System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss") + "\" -bitexact ";
+                  args = args + "-title \"<%title%>\" -timestamp \"" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\" -bitexact ";
 
                   args += "-vcodec h264 -coder 1 -g 250 ";
 

@@ -144,6 +144,11 @@ namespace pspVideo9.Tests
                 Assert.Equal("A edited", Ui.Do(() => queue.Items[0].SubItems[1].Text));
                 Assert.Equal(Avc, Ui.Do(() => queue.Items[0].SubItems[2].Text));
 
+                // With the selection cleared the button, still enabled, removes nothing.
+                Ui.Do(() => queue.SelectedItems.Clear());
+                Ui.Click(form, "OnRemoveQueueItemClick");
+                Assert.Equal(2, Ui.Do(() => queue.Items.Count));
+                Ui.Do(() => queue.Items[0].Selected = true);
                 Ui.Answer = DialogResult.No;
                 Ui.Click(form, "OnRemoveQueueItemClick");
                 Assert.Equal(2, Ui.Do(() => queue.Items.Count));

@@ -133,6 +133,10 @@ namespace pspVideo9.Tests
                 decimal[] slices = Ui.Do(() => Ui.Get<System.Drawing.PieChart.PieChartControl>(form, "pieChart").Values);
                 Assert.Equal(100m, Math.Round(slices.Sum(), 6));
                 Assert.Equal(Math.Round((decimal)movies / drive.TotalSize * 100, 6), Math.Round(slices[1], 6));
+                // A folder on a drive with no MP_ROOT folder has no movie space.
+                Ui.Do(() => Ui.Get<Label>(form, "destPathLabel").Text = Path.Combine(Ui.Folder, "temp"));
+                Ui.Click(form, "RefreshDestList");
+                Assert.Equal("Movies Files: 0 MB", Ui.Text(form, "movieFilesLabel"));
             }
         }
 

@@ -56,6 +56,12 @@ namespace pspVideo9.Tests
                 Assert.Equal(29.97, saved.GetFramerate());
                 Assert.Equal(150, saved.GetVolume());
                 Assert.Equal(new[] { 8, 4, 2, 0 }, new[] { saved.GetCropTop(), saved.GetCropBottom(), saved.GetCropLeft(), saved.GetCropRight() });
+                // A copy of a profile keeps its quantizer limits too.
+                saved.qmin = 2;
+                saved.qmax = 31;
+                Profile copy = new Profile();
+                copy.SetValues(saved);
+                Assert.Equal(new[] { 2, 31 }, new[] { copy.qmin, copy.qmax });
 
                 // A new start lists it and loads its values back into the same boxes.
                 form.Dispose();

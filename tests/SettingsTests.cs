@@ -110,13 +110,19 @@ namespace pspVideo9.Tests
                 Assert.True(Ui.Do(() => Ui.Get<Timer>(form, "queueTimer").Enabled && Ui.Get<Timer>(form, "queueTimer").Interval == 30 * 60 * 1000));
                 Ui.Do(() =>
                 {
-                    // One tick of the queue timer, which the tick starts again.
+                    // Two ticks of the queue timer, which each tick starts again: the second finds
+                    // the same videos inside the window and takes none of them again.
+                    Ui.Call(form, "AutoQueueTick", null, EventArgs.Empty);
                     Ui.Call(form, "AutoQueueTick", null, EventArgs.Empty);
                     Ui.Get<Timer>(form, "queueTimer").Stop();
                 });
                 Assert.Equal(1, Ui.Do(() => Ui.Get<ListView>(form, "queueList").Items.Count));
                 Assert.True(Ui.WaitFor(() => Ui.Get<int>(form, "queueMode") == 0 && !Ui.Get<bool>(form, "queuedAnything"), 120));
                 Assert.Equal(new[] { "M4V10001.MP4", "M4V10002.MP4" }, Directory.GetFiles(app.Output, "*.MP4").Select(Path.GetFileName).OrderBy(n => n));
+                // An unplugged folder keeps the timer running for when it is back.
+                Ui.SetText(form, "autoQueueFolderBox", watched + " unplugged");
+                Ui.Do(() => Ui.Call(form, "AutoQueueTick", null, EventArgs.Empty));
+                Assert.True(Ui.Do(() => Ui.Get<Timer>(form, "queueTimer").Enabled));
             }
         }
 
