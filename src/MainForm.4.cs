@@ -770,7 +770,6 @@ namespace pspVideo9
             openFolderButton.Enabled = true;
             previewButton.Enabled = true;
 
-            FileStream fs;
             // Only the last three characters are removed, keeping the dot, e.g. "A.MP4" becomes
             // "A.THM".
             string gg = myComputerList.SelectedItems[ 0 ].Text.Substring( 0, myComputerList.SelectedItems[ 0 ].Text.Length - 3 ) + "THM";
@@ -780,18 +779,7 @@ namespace pspVideo9
             {
                 hh = myComputerPath.Text + "\\" + gg;
             }
-            fs = new FileStream( hh, FileMode.Open, FileAccess.Read );
-
-            // The picture is copied, as an image read from a stream needs the stream for its life.
-            try
-            {
-                using ( Image image = Image.FromStream( fs ) )
-                    thumbnailBox.Image = new Bitmap( image );
-            }
-            finally
-            {
-                fs.Close();
-            }
+            LoadThumbnail( hh );
             fileTypeBox.Text = myComputerList.SelectedItems[ 0 ].SubItems[ 2 ].Text;
             fileNameBox.Text = myComputerList.SelectedItems[ 0 ].Text;
             FileInfo ff = new FileInfo( myComputerPath.Text + "\\" + myComputerList.SelectedItems[ 0 ].Text );

@@ -39,24 +39,13 @@ namespace pspVideo9
       previewButton.Enabled = false;
 
       // Picture
-      FileStream FS;
       // Swaps the last three characters of the name for "THM", so "CLIP0001.MP4" looks for
       // "CLIP0001.THM". Names shorter than three characters throw here.
       string pn = destFileList.SelectedItems[0].Text.Substring(0, destFileList.SelectedItems[0].Text.Length-3) + "THM";
       if (File.Exists(destPathLabel.Text + "\\" + pn))
-        FS = new FileStream(destPathLabel.Text + "\\" + pn, FileMode.Open, FileAccess.Read);
+        LoadThumbnail(destPathLabel.Text + "\\" + pn);
       else
-        FS = new FileStream(Application.StartupPath + "\\nothumb.gif", FileMode.Open, FileAccess.Read);
-      // The picture is copied, as a GDI+ image read from a stream needs the stream for its life.
-      try
-      {
-        using (Image image = Image.FromStream(FS))
-          thumbnailBox.Image = new Bitmap(image);
-      }
-      finally
-      {
-        FS.Close();
-      }
+        LoadThumbnail(Application.StartupPath + "\\nothumb.gif");
 
       // Sub-item 2 is the file type column, so RefreshFileList must fill at least three columns
       // for each item.
@@ -516,9 +505,10 @@ namespace pspVideo9
 
             // Each video is taken once: it is recorded with its time, and later ticks inside the
             // window pass it over.
-            if (DateTime.Compare(fileTS, DestDateTime) > 0 && !autoQueuedFiles.Contains(Filename + "|" + fileTS.Ticks))
+            string handled = Filename + "|" + fileTS.Ticks;
+            if (DateTime.Compare(fileTS, DestDateTime) > 0 && !autoQueuedFiles.Contains(handled))
             {
-              autoQueuedFiles.Add(Filename + "|" + fileTS.Ticks);
+              autoQueuedFiles.Add(handled);
               // A queueMode of 0 converts each video at once instead of adding it to the queue
               // list.
               if (queueMode != 0)
