@@ -19,7 +19,7 @@ namespace pspVideo9
             File.WriteAllText(scriptFile, script);
         }
 
-        public string cu()
+        public string GetScriptFile()
         {
             return scriptFile;
         }

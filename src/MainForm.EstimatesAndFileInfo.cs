@@ -60,7 +60,7 @@ namespace pspVideo9
 			size1HourLabel.Text="1 "+GetText("picText12")+":";
 			size2HourLabel.Text="2 "+GetText("picText3")+":";
 		}
-		private void EncodeButton_Click(object sender, EventArgs e)
+		private void ThumbnailFromVideo(object sender, EventArgs e)
 		{
 			if(myComputerList.SelectedItems.Count!=1)
 			{
@@ -77,7 +77,7 @@ namespace pspVideo9
 				MessageBox.Show("Error: "+ex,"PSP Video 9",MessageBoxButtons.OK,MessageBoxIcon.Warning);
 			}
 		}
-		private void ThumbnailButton_Click(object sender, EventArgs e)
+		private void ThumbnailFromFile(object sender, EventArgs e)
 		{
 			if(myComputerList.SelectedItems.Count!=1)
 			{
@@ -125,7 +125,7 @@ namespace pspVideo9
 			// Returning false lets GetThumbnailImage run to completion.
 			return false;
 		}
-		private void SaveInfoButton_Click(object sender, EventArgs e)
+		private void ApplyFileProperties(object sender, EventArgs e)
 		{
 			try
 			{

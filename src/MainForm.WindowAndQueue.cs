@@ -41,7 +41,7 @@ namespace pspVideo9 {
             }
             
             //Load all profiles
-            ProfileStore=ProfileList.ak(Application.StartupPath);
+            ProfileStore=ProfileList.Load(Application.StartupPath);
             // With no saved profiles the combos stay empty; FillProfileCombo is skipped because it
             // sets SelectedIndex to 0, which throws on an empty list.
             if(ProfileStore==null) {
@@ -354,11 +354,11 @@ namespace pspVideo9 {
                   if(cFile!=""&&cFile!=null) {
                      asfScript=cFile;
                   }
-                  AviSynthScriptWriter file1Runtime=new AviSynthScriptWriter(openConvertFolder.FileName,asfScript);
-                  openConvertFolder.FileName=file1Runtime.cu();
+                  AviSynthScriptWriter scriptWriter=new AviSynthScriptWriter(openConvertFolder.FileName,asfScript);
+                  openConvertFolder.FileName=scriptWriter.GetScriptFile();
                } else if(cFile!=""&&cFile!=null) {
-                  AviSynthScriptWriter file1Runtime=new AviSynthScriptWriter(openConvertFolder.FileName,cFile);
-                  openConvertFolder.FileName=file1Runtime.cu();
+                  AviSynthScriptWriter scriptWriter=new AviSynthScriptWriter(openConvertFolder.FileName,cFile);
+                  openConvertFolder.FileName=scriptWriter.GetScriptFile();
                }
                
                //Single file convert
@@ -391,11 +391,11 @@ namespace pspVideo9 {
                   if(cFile!=""&&cFile!=null) {
                      asfScript=cFile;
                   }
-                  AviSynthScriptWriter file1Runtime=new AviSynthScriptWriter(convertFiles[0],asfScript);
-                  convertFiles[0]=file1Runtime.cu();
+                  AviSynthScriptWriter scriptWriter=new AviSynthScriptWriter(convertFiles[0],asfScript);
+                  convertFiles[0]=scriptWriter.GetScriptFile();
                } else if(cFile!=""&&cFile!=null) {
-                  AviSynthScriptWriter file1Runtime=new AviSynthScriptWriter(convertFiles[0],cFile);
-                  convertFiles[0]=file1Runtime.cu();
+                  AviSynthScriptWriter scriptWriter=new AviSynthScriptWriter(convertFiles[0],cFile);
+                  convertFiles[0]=scriptWriter.GetScriptFile();
                }
             
                AppendLog("*** Queue Empty");
@@ -411,11 +411,11 @@ namespace pspVideo9 {
                   if(cFile!=""&&cFile!=null) {
                      asfScript=cFile;
                   }
-                  AviSynthScriptWriter fileXRuntime=new AviSynthScriptWriter(convertFiles[x],asfScript);
-                  convertFiles[x]=fileXRuntime.cu();
+                  AviSynthScriptWriter scriptWriter=new AviSynthScriptWriter(convertFiles[x],asfScript);
+                  convertFiles[x]=scriptWriter.GetScriptFile();
                } else if(cFile!=""&&cFile!=null) {
-                  AviSynthScriptWriter fileXRuntime=new AviSynthScriptWriter(convertFiles[x],cFile);
-                  convertFiles[x]=fileXRuntime.cu();
+                  AviSynthScriptWriter scriptWriter=new AviSynthScriptWriter(convertFiles[x],cFile);
+                  convertFiles[x]=scriptWriter.GetScriptFile();
                }
                //Multi file convert
                AppendLog("*** Queueing: "+convertFiles[x]);
@@ -487,11 +487,11 @@ namespace pspVideo9 {
                if(cFile!=""&&cFile!=null) {
                   asfScript=cFile;
                }
-               AviSynthScriptWriter filePXRuntime=new AviSynthScriptWriter(jobFileNameLabel.Text,asfScript);
-               jobFileNameLabel.Text=filePXRuntime.cu();
+               AviSynthScriptWriter scriptWriter=new AviSynthScriptWriter(jobFileNameLabel.Text,asfScript);
+               jobFileNameLabel.Text=scriptWriter.GetScriptFile();
             } else if(cFile!=""&&cFile!=null) {
-               AviSynthScriptWriter filePXRuntime=new AviSynthScriptWriter(jobFileNameLabel.Text,cFile);
-               jobFileNameLabel.Text=filePXRuntime.cu();
+               AviSynthScriptWriter scriptWriter=new AviSynthScriptWriter(jobFileNameLabel.Text,cFile);
+               jobFileNameLabel.Text=scriptWriter.GetScriptFile();
             }
          
             if(queueMode!=0) {

@@ -2556,7 +2556,7 @@ namespace pspVideo9
 			applyPropertiesButton.Size = new System.Drawing.Size(64, 24);
 			applyPropertiesButton.TabIndex = 21;
 			applyPropertiesButton.Text = "Apply";
-			applyPropertiesButton.Click += new System.EventHandler(SaveInfoButton_Click);
+			applyPropertiesButton.Click += new System.EventHandler(ApplyFileProperties);
 			// 
 			// fileNameBox
 			// 
@@ -2608,7 +2608,7 @@ namespace pspVideo9
 			previewButton.Size = new System.Drawing.Size(112, 32);
 			previewButton.TabIndex = 14;
 			previewButton.Text = "Thumbnail from File";
-			previewButton.Click += new System.EventHandler(ThumbnailButton_Click);
+			previewButton.Click += new System.EventHandler(ThumbnailFromFile);
 			// 
 			// openFolderButton
 			// 
@@ -2620,7 +2620,7 @@ namespace pspVideo9
 			openFolderButton.Size = new System.Drawing.Size(112, 32);
 			openFolderButton.TabIndex = 13;
 			openFolderButton.Text = "Thumbnail from Video";
-			openFolderButton.Click += new System.EventHandler(EncodeButton_Click);
+			openFolderButton.Click += new System.EventHandler(ThumbnailFromVideo);
 			// 
 			// thumbnailBox
 			// 

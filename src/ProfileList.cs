@@ -33,7 +33,7 @@ namespace pspVideo9
         /// <summary>
         /// Reads profiles.xml from the folder; null when there is none or it can't be read.
         /// </summary>
-        public static ProfileList ak(string folder)
+        public static ProfileList Load(string folder)
         {
             try
             {

@@ -99,7 +99,7 @@ namespace pspVideo9.Tests
                 Ui.Do(() =>
                 {
                     TranscodeJob job = new TranscodeJob("/videos/clip.avi", "Clip", "SP/768 kbps 320x240", 10001, app.Output, Ui.Folder + "/temp");
-                    job.SetProfile(ProfileList.ak(Ui.Folder).GetProfile("SP/768 kbps 320x240"));
+                    job.SetProfile(ProfileList.Load(Ui.Folder).GetProfile("SP/768 kbps 320x240"));
                     Ui.Set(form, "Encoder", job);
                     Ui.Set(form, "queueMode", 1);
                     Ui.Get<Label>(form, "titleLabel").Text = "Starting Conversion...";

@@ -156,7 +156,7 @@ namespace pspVideo9.Tests
                 foreach (string refused in new[] { "clip.mp4", "M4V10005.MP4" })
                 {
                     Ui.SetText(form, "fileNameBox", refused);
-                    Ui.Click(form, "SaveInfoButton_Click");
+                    Ui.Click(form, "ApplyFileProperties");
                     Assert.True(File.Exists(Path.Combine(app.Output, "M4V10001.MP4")));
                 }
                 Assert.Equal("A file with the same name already exists. Please use a different name.", Ui.LastMessage());
@@ -170,7 +170,7 @@ namespace pspVideo9.Tests
                     Ui.Get<DateTimePicker>(form, "dateAddedPicker").Value = date;
                     Ui.Get<DateTimePicker>(form, "dateTakenPicker").Value = date;
                 });
-                Ui.Click(form, "SaveInfoButton_Click");
+                Ui.Click(form, "ApplyFileProperties");
                 string renamed = Path.Combine(app.Output, "M4V10009.MP4");
                 Assert.True(Both(app.Output, "M4V10009.MP4"));
                 Assert.False(File.Exists(Path.Combine(app.Output, "M4V10001.MP4")) || File.Exists(Path.Combine(app.Output, "M4V10001.THM")));
@@ -195,7 +195,7 @@ namespace pspVideo9.Tests
                 Ui.Click(form, "ShowOptionsPanel");
                 Ui.Do(() => Ui.Get<ComboBox>(form, "sourceFolderTypeBox").SelectedItem = "AVC Folder");
                 Select(form, "myComputerList", "MAQ10001.MP4");
-                Ui.Click(form, "EncodeButton_Click");
+                Ui.Click(form, "ThumbnailFromVideo");
                 EncodeForm dialog = Ui.Do(() => Ui.EnumerateForms().OfType<EncodeForm>().Single());
                 Action<string> create = seconds => Ui.Do(() =>
                 {

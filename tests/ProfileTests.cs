@@ -50,7 +50,7 @@ namespace pspVideo9.Tests
                 {
                     Assert.Equal(1, Count(form, combo, "Test AVC"));
                 }
-                Profile saved = ProfileList.ak(Ui.Folder).GetProfile("Test AVC");
+                Profile saved = ProfileList.Load(Ui.Folder).GetProfile("Test AVC");
                 Assert.Equal("AVC > CBR", saved.GetMode());
                 Assert.Equal(768, saved.GetVideoBitrate());
                 Assert.Equal(29.97, saved.GetFramerate());
@@ -81,7 +81,7 @@ namespace pspVideo9.Tests
                 Ui.Click(form, "SaveProfile");
                 Assert.Equal(0, Count(form, "profileList", "Test AVC"));
                 Assert.Equal(1, Count(form, "profileList", "Test AVC 2"));
-                Assert.Null(ProfileList.ak(Ui.Folder).GetProfile("Test AVC"));
+                Assert.Null(ProfileList.Load(Ui.Folder).GetProfile("Test AVC"));
 
                 Ui.Do(() => Ui.Get<ComboBox>(form, "profileList").SelectedItem = "Test AVC 2");
                 Ui.Answer = DialogResult.No;
