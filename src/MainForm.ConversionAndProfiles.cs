@@ -609,7 +609,7 @@ namespace pspVideo9
 			volumeBox.Text = (volumeTrack.Value * 20).ToString() + "%";
 		}
 
-		private void OnAudioToggle(object sender, System.EventArgs e)
+		private void OnCropToggle(object sender, System.EventArgs e)
 		{
             settingsGroup.Enabled = cropCheck.Checked;
 		}

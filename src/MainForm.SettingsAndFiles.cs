@@ -297,7 +297,7 @@ namespace pspVideo9
             c.Show();
         }
         //--------------------------
-        private void ClearNameBox( object sender, System.EventArgs i )
+        private void ClearLog( object sender, System.EventArgs i )
         {
             logBox.Text = "";
         }
@@ -749,7 +749,7 @@ namespace pspVideo9
             }
         }
         //--------------------------
-        private void ListSelectionChanged( object a, System.EventArgs b )
+        private void SourceListSelectionChanged( object a, System.EventArgs b )
         {
             // Nothing is done until an item is selected. Selecting here clears the selection in
             // the other list, so only one list is active at a time.

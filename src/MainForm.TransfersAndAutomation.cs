@@ -150,7 +150,7 @@ namespace pspVideo9
       else
         myComputerPath.Text = myComputerPath.Text.Replace("100MNV01", "100ANV01");
 
-      if (syncMode == 1)
+      if (shownPanel == 1)
         RefreshFileList(0, myComputerPath.Text);
     }
 
@@ -161,7 +161,7 @@ namespace pspVideo9
       else
         destPathLabel.Text = destPathLabel.Text.Replace("100MNV01", "100ANV01");
 
-      if (syncMode == 1)
+      if (shownPanel == 1)
         RefreshFileList(1, destPathLabel.Text);
     }
 
@@ -295,7 +295,7 @@ namespace pspVideo9
       System.Diagnostics.Process.Start("http://www.mediatool.example/pspcasting.html");
     }
 
-    private void OpenLanguagePage(object sender, LinkLabelLinkClickedEventArgs e)
+    private void OpenDonatePage(object sender, LinkLabelLinkClickedEventArgs e)
     {
       string strURL = "http://www.mediatool.example/donate.html";
 
@@ -625,7 +625,7 @@ namespace pspVideo9
       copyTimer.Start();
     }
 
-    private void BrowsePspFolder(object sender, EventArgs e)
+    private void BrowseCastingFolder(object sender, EventArgs e)
     {
       Shell32.ShellClass sc = new Shell32.ShellClass();
       Shell32.Folder2 f = (Shell32.Folder2)sc.BrowseForFolder(0, "Select a directory.", 0, System.Reflection.Missing.Value);
@@ -633,12 +633,12 @@ namespace pspVideo9
       if (f != null)
         pspPathBox.Text = f.Self.Path;
 
-      UpdatePspStatus();
+      UpdateCastingStatus();
     }
 
-    private void UpdatePspStatus()
+    private void UpdateCastingStatus()
     {
-      // The device folder counts as found only when that executable is present. Both automatic
+      // The Zalnetra folder counts as found only when that executable is present. Both automatic
       // features stay disabled until then.
       if (Directory.Exists(pspPathBox.Text) && File.Exists(pspPathBox.Text + "\\videora.exe"))
       {

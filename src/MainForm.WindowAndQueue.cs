@@ -113,7 +113,7 @@ namespace pspVideo9 {
             }
             pspPathBox.Text=settings.GetVideoRadir();
             
-            UpdatePspStatus();
+            UpdateCastingStatus();
             
             RunKeyRegistry runKey=new RunKeyRegistry();
             // The checkbox only reflects whether the run-key value exists, not what it holds.
@@ -260,35 +260,35 @@ namespace pspVideo9 {
       
       /* Left Navigation FUNCTIONS */
             
-      private void ShowPreviewPanel(object sender, System.EventArgs e) {
+      private void ShowConvertPanel(object sender, System.EventArgs e) {
          ShowPanel(0);
       }
 
-      private void ShowOptionsPanel(object sender, System.EventArgs e) {
+      private void ShowCopyPanel(object sender, System.EventArgs e) {
          ShowPanel(1);
       }
       
-      private void ShowQueuePanel(object sender, System.EventArgs e) {
+      private void ShowSetupPanel(object sender, System.EventArgs e) {
          ShowPanel(2);
       }
       
-      private void ShowDonePanel(object sender, System.EventArgs e) {
+      private void ShowAboutPanel(object sender, System.EventArgs e) {
          ShowPanel(3);
       }
       
       private void ShowPanel(int frameIndex) {
          // Re-selecting the current panel does nothing, which also avoids refreshing the file
          // lists again on panel 1.
-         if (syncMode==frameIndex) {
+         if (shownPanel==frameIndex) {
             return;
          }
-         syncMode=frameIndex;
+         shownPanel=frameIndex;
          //Hide all
          this.convertPanel.Visible=false;
          this.copyPanel.Visible=false;
          this.setupPanel.Visible=false;
          this.aboutPanel.Visible=false;
-         switch (syncMode) {
+         switch (shownPanel) {
          // An unknown index leaves every panel hidden.
          default:
             return;
@@ -449,7 +449,7 @@ namespace pspVideo9 {
          }
       }
       
-      private void OnBrowseSourceClick(object sender, System.EventArgs e) {
+      private void OnNewJobClick(object sender, System.EventArgs e) {
          editJobGroup.Text=GetText("convertGroup4");
          applyJobButton.Text=GetText("convertButton6");
          jobTitleBox.Text="";
@@ -464,7 +464,7 @@ namespace pspVideo9 {
          }
       }
       
-      private void OnConvertButtonClick(object sender, System.EventArgs e) {
+      private void OnApplyJobClick(object sender, System.EventArgs e) {
          // The button caption chooses the mode, so it is compared with the same localized strings
          // that set it; apply edits to a queued item, or convert a browsed file.
          if(applyJobButton.Text==GetText("convertButton5")) {

@@ -246,7 +246,7 @@ namespace pspVideo9
 		private int queueMode;
 		private bool queuedAnything;
 		private ArrayList autoQueuedFiles = new ArrayList();
-		private int syncMode;
+		private int shownPanel;
 		private TranscodeJob Encoder;
 		private FfmpegJob currentJob;
 		private System.Windows.Forms.Timer minimizeTimer;
@@ -750,7 +750,7 @@ namespace pspVideo9
 			castingBrowseButton.Size = new System.Drawing.Size(72, 24);
 			castingBrowseButton.TabIndex = 22;
 			castingBrowseButton.Text = "Browse";
-			castingBrowseButton.Click += new System.EventHandler(BrowsePspFolder);
+			castingBrowseButton.Click += new System.EventHandler(BrowseCastingFolder);
 			// 
 			// pspPathBox
 			// 
@@ -1401,7 +1401,7 @@ namespace pspVideo9
 			cropCheck.TabIndex = 21;
 			cropCheck.Text = "Crop Input Video (By pixel)";
 			cropCheck.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-			cropCheck.CheckedChanged += new System.EventHandler(OnAudioToggle);
+			cropCheck.CheckedChanged += new System.EventHandler(OnCropToggle);
 			// 
 			// extraArgsBox
 			// 
@@ -1890,7 +1890,7 @@ namespace pspVideo9
 			clearLogButton.Size = new System.Drawing.Size(96, 32);
 			clearLogButton.TabIndex = 2;
 			clearLogButton.Text = "Clear Console";
-			clearLogButton.Click += new System.EventHandler(ClearNameBox);
+			clearLogButton.Click += new System.EventHandler(ClearLog);
 			// 
 			// verboseLogCheck
 			// 
@@ -1920,7 +1920,7 @@ namespace pspVideo9
 			myComputerList.DragDrop += new System.Windows.Forms.DragEventHandler(DestListDragDrop);
 			myComputerList.DragEnter += new System.Windows.Forms.DragEventHandler(DestListDragEnter);
 			myComputerList.MouseMove += new System.Windows.Forms.MouseEventHandler(DestListMouseMove);
-			myComputerList.SelectedIndexChanged += new System.EventHandler(ListSelectionChanged);
+			myComputerList.SelectedIndexChanged += new System.EventHandler(SourceListSelectionChanged);
 			// 
 			// pcFileColumn
 			// 
@@ -2144,7 +2144,7 @@ namespace pspVideo9
 			applyJobButton.Size = new System.Drawing.Size(80, 24);
 			applyJobButton.TabIndex = 5;
 			applyJobButton.Text = "Apply";
-			applyJobButton.Click += new System.EventHandler(OnConvertButtonClick);
+			applyJobButton.Click += new System.EventHandler(OnApplyJobClick);
 			// 
 			// jobProfileLabel
 			// 
@@ -2188,7 +2188,7 @@ namespace pspVideo9
 			aboutPicture.Size = new System.Drawing.Size(100, 60);
 			aboutPicture.TabIndex = 4;
 			aboutPicture.TabStop = false;
-			aboutPicture.Click += new System.EventHandler(ShowDonePanel);
+			aboutPicture.Click += new System.EventHandler(ShowAboutPanel);
 			aboutPicture.MouseEnter += new System.EventHandler(SwapPictureImage);
 			aboutPicture.MouseLeave += new System.EventHandler(SwapPictureImageAlt);
 			// 
@@ -2202,7 +2202,7 @@ namespace pspVideo9
 			setupPicture.Size = new System.Drawing.Size(100, 60);
 			setupPicture.TabIndex = 3;
 			setupPicture.TabStop = false;
-			setupPicture.Click += new System.EventHandler(ShowQueuePanel);
+			setupPicture.Click += new System.EventHandler(ShowSetupPanel);
 			setupPicture.MouseEnter += new System.EventHandler(SwapPictureImage);
 			setupPicture.MouseLeave += new System.EventHandler(SwapPictureImageAlt);
 			// 
@@ -2216,7 +2216,7 @@ namespace pspVideo9
 			copyPicture.Size = new System.Drawing.Size(100, 60);
 			copyPicture.TabIndex = 2;
 			copyPicture.TabStop = false;
-			copyPicture.Click += new System.EventHandler(ShowOptionsPanel);
+			copyPicture.Click += new System.EventHandler(ShowCopyPanel);
 			copyPicture.MouseEnter += new System.EventHandler(SwapPictureImage);
 			copyPicture.MouseLeave += new System.EventHandler(SwapPictureImageAlt);
 			// 
@@ -2230,7 +2230,7 @@ namespace pspVideo9
 			convertPicture.Size = new System.Drawing.Size(100, 60);
 			convertPicture.TabIndex = 1;
 			convertPicture.TabStop = false;
-			convertPicture.Click += new System.EventHandler(ShowPreviewPanel);
+			convertPicture.Click += new System.EventHandler(ShowConvertPanel);
 			convertPicture.MouseEnter += new System.EventHandler(SwapPictureImage);
 			convertPicture.MouseLeave += new System.EventHandler(SwapPictureImageAlt);
 			// 
@@ -2277,7 +2277,7 @@ namespace pspVideo9
 			newJobButton.Size = new System.Drawing.Size(144, 32);
 			newJobButton.TabIndex = 6;
 			newJobButton.Text = "New Job";
-			newJobButton.Click += new System.EventHandler(OnBrowseSourceClick);
+			newJobButton.Click += new System.EventHandler(OnNewJobClick);
 			// 
 			// setupPanel
 			// 
@@ -2897,7 +2897,7 @@ namespace pspVideo9
 			donateLink.Text = "Click Here to Donate";
 			donateLink.TextAlign = System.Drawing.ContentAlignment.TopCenter;
 			donateLink.VisitedLinkColor = System.Drawing.Color.Blue;
-			donateLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(OpenLanguagePage);
+			donateLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(OpenDonatePage);
 			// 
 			// donateLabel
 			// 

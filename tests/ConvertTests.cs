@@ -23,7 +23,7 @@ namespace pspVideo9.Tests
                 Ui.Get<Label>(form, "jobFileNameLabel").Text = file;
                 Ui.Get<TextBox>(form, "jobTitleBox").Text = title;
                 Ui.Get<ComboBox>(form, "pspProfileCombo").SelectedItem = profile;
-                Ui.Call(form, "OnConvertButtonClick", null, EventArgs.Empty);
+                Ui.Call(form, "OnApplyJobClick", null, EventArgs.Empty);
             });
         }
 
@@ -85,7 +85,7 @@ namespace pspVideo9.Tests
                 string log = Ui.Text(form, "logBox");
                 Assert.Contains("### ", log);
                 Assert.Contains("  Duration: 00:00:06", log);
-                Ui.Click(form, "ClearNameBox");
+                Ui.Click(form, "ClearLog");
                 Assert.Equal("", Ui.Text(form, "logBox"));
             }
         }
@@ -140,7 +140,7 @@ namespace pspVideo9.Tests
                 Assert.Equal("Apply", Ui.Text(form, "applyJobButton"));
                 Ui.SetText(form, "jobTitleBox", "A edited");
                 Ui.Do(() => Ui.Get<ComboBox>(form, "pspProfileCombo").SelectedItem = Avc);
-                Ui.Click(form, "OnConvertButtonClick");
+                Ui.Click(form, "OnApplyJobClick");
                 Assert.Equal("A edited", Ui.Do(() => queue.Items[0].SubItems[1].Text));
                 Assert.Equal(Avc, Ui.Do(() => queue.Items[0].SubItems[2].Text));
 

@@ -49,7 +49,7 @@ namespace pspVideo9.Tests
                 Video(app.Output, "M4V10001.MP4", "One");
                 Video(app.Output, "M4V10002.MP4", "Two");
                 MainForm form = app.Start();
-                Ui.Click(form, "ShowOptionsPanel");
+                Ui.Click(form, "ShowCopyPanel");
                 Assert.Equal(new[] { "M4V10001.MP4", "M4V10002.MP4" }, Names(form, "myComputerList"));
 
                 Select(form, "myComputerList", "M4V10001.MP4");
@@ -97,7 +97,7 @@ namespace pspVideo9.Tests
                     Ui.Set(form, "Encoder", job);
                     Ui.Set(form, "queueMode", 1);
                 });
-                Ui.Click(form, "ShowOptionsPanel");
+                Ui.Click(form, "ShowCopyPanel");
                 string[][] rows = Ui.Do(() => Ui.Get<ListView>(form, "myComputerList").Items.Cast<ListViewItem>().OrderBy(i => i.Text)
                     .Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()).ToArray());
                 Assert.Equal(2, rows.Length);
@@ -114,7 +114,7 @@ namespace pspVideo9.Tests
             {
                 Video(app.Psp, "M4V10001.MP4", "One");
                 MainForm form = app.Start();
-                Ui.Click(form, "ShowOptionsPanel");
+                Ui.Click(form, "ShowCopyPanel");
                 DriveInfo drive = App.DriveOf(app.Psp);
                 long movies = new DirectoryInfo("/Q/MP_ROOT").GetFiles("*", SearchOption.AllDirectories).Sum(f => f.Length);
                 Assert.Equal("Free Space: " + (drive.AvailableFreeSpace / 1024 / 1024).ToString("n0", System.Globalization.NumberFormatInfo.InvariantInfo) + " MB", Ui.Text(form, "freeSpaceLabel"));
@@ -148,7 +148,7 @@ namespace pspVideo9.Tests
                 Video(app.Output, "M4V10001.MP4", "Old title");
                 Video(app.Output, "M4V10005.MP4", "Taken");
                 MainForm form = app.Start();
-                Ui.Click(form, "ShowOptionsPanel");
+                Ui.Click(form, "ShowCopyPanel");
                 Select(form, "myComputerList", "M4V10001.MP4");
                 Assert.Equal("Old title", Ui.Text(form, "fileTypeBox"));
                 Assert.Equal("M4V10001.MP4", Ui.Text(form, "fileNameBox"));
@@ -192,7 +192,7 @@ namespace pspVideo9.Tests
                 Video(avc, "MAQ10001.MP4", "One");
                 string old = Path.Combine(avc, "MAQ10001.THM");
                 MainForm form = app.Start();
-                Ui.Click(form, "ShowOptionsPanel");
+                Ui.Click(form, "ShowCopyPanel");
                 Ui.Do(() => Ui.Get<ComboBox>(form, "sourceFolderTypeBox").SelectedItem = "AVC Folder");
                 Select(form, "myComputerList", "MAQ10001.MP4");
                 Ui.Click(form, "ThumbnailFromVideo");

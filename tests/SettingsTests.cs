@@ -99,7 +99,7 @@ namespace pspVideo9.Tests
                 File.WriteAllText(Path.Combine(watched, "videora.exe"), "");
                 MainForm form = app.Start();
                 Ui.SetText(form, "pspPathBox", watched);
-                Ui.Call(form, "UpdatePspStatus");
+                Ui.Call(form, "UpdateCastingStatus");
                 Assert.True(Ui.Do(() => Ui.Get<CheckBox>(form, "autoQueueCheck").Enabled && !Ui.Get<Label>(form, "pspNotFoundLabel").Visible));
                 // Ticked first, as a user does: the first tick finds no folder and stops the timer.
                 Ui.Do(() => Ui.Get<CheckBox>(form, "autoQueueCheck").Checked = true);

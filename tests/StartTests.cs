@@ -35,7 +35,7 @@ namespace pspVideo9.Tests
                 Assert.True(Ui.Do(() => Ui.Get<Panel>(form, "aboutPanel").Visible));
                 Assert.Equal(4, Ui.Do(() => Ui.Get<ComboBox>(form, "profileList").Items.Count));
                 Assert.Equal("SP/768 kbps 320x240", Ui.Text(form, "transcodeProfileCombo"));
-                string[] handlers = { "ShowPreviewPanel", "ShowOptionsPanel", "ShowQueuePanel", "ShowDonePanel" };
+                string[] handlers = { "ShowConvertPanel", "ShowCopyPanel", "ShowSetupPanel", "ShowAboutPanel" };
                 string[] panels = { "convertPanel", "copyPanel", "setupPanel", "aboutPanel" };
                 for (int i = 0; i < 4; i++)
                 {
