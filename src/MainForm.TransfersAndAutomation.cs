@@ -176,26 +176,26 @@ namespace pspVideo9
       openFolderButton.Enabled = val;
     }
 
-    private void SourceListMouseDown(object sender, MouseEventArgs e)
+    private void DestListMouseDown(object sender, MouseEventArgs e)
     {
-      sourceDragArmed = true;
+      destDragArmed = true;
     }
 
-    private void SourceListMouseMove(object sender, MouseEventArgs e)
+    private void DestListMouseMove(object sender, MouseEventArgs e)
     {
-      if (sourceDragArmed)
+      if (destDragArmed)
       {
         // Only while the pressing button is held: under Mono a drag holds the mouse until a click.
         if (e.Button != MouseButtons.None && e.Button != MouseButtons.Right)
         {
-          // The "PSP" text marks a drag that started in this list. DestListDragDrop checks for
+          // The "PSP" text marks a drag that started in this list. SourceListDragDrop checks for
           // that exact text, so both strings must change together.
           destFileList.DoDragDrop("PSP", DragDropEffects.Copy | DragDropEffects.Move);
         }
       }
     }    
 
-    private void SourceListDragDrop(object sender, DragEventArgs e)
+    private void DestListDragDrop(object sender, DragEventArgs e)
     {
       // Only a drag carrying "PC" copies here, so a drop that starts and ends in the same list
       // does nothing. The data is read as text without a null check, so this relies on DragEnter
@@ -212,7 +212,7 @@ namespace pspVideo9
       destDragArmed = false;
     }
 
-    private void SourceListDragEnter(object sender, DragEventArgs e)
+    private void DestListDragEnter(object sender, DragEventArgs e)
     {
       if (e.Data.GetDataPresent(DataFormats.Text))
         e.Effect = DragDropEffects.Move;
@@ -220,26 +220,26 @@ namespace pspVideo9
         e.Effect = DragDropEffects.None;
     }
 
-    private void DestListMouseDown(object sender, MouseEventArgs e)
+    private void SourceListMouseDown(object sender, MouseEventArgs e)
     {
-      destDragArmed = true;
+      sourceDragArmed = true;
     }
 
-    private void DestListMouseMove(object sender, MouseEventArgs e)
+    private void SourceListMouseMove(object sender, MouseEventArgs e)
     {
 
-      if (destDragArmed)
+      if (sourceDragArmed)
       {
         if (e.Button != MouseButtons.None && e.Button != MouseButtons.Right)
         {
-          // "PC" is matched in SourceListDragDrop, which the designer wires to the PSP list: a drop
+          // "PC" is matched in DestListDragDrop, the PSP list's drop handler: a drop
           // there copies from this list (My Computer) to the PSP folder.
           destFileList.DoDragDrop("PC", DragDropEffects.Copy | DragDropEffects.Move);
         }
       }
     }
 
-    private void DestListDragDrop(object sender, DragEventArgs e)
+    private void SourceListDragDrop(object sender, DragEventArgs e)
     {
       if (e.Data.GetData(DataFormats.Text).ToString() == "PSP")
       {
@@ -251,7 +251,7 @@ namespace pspVideo9
       destDragArmed = false;
     }
 
-    private void DestListDragEnter(object sender, DragEventArgs e)
+    private void SourceListDragEnter(object sender, DragEventArgs e)
     {
       if (e.Data.GetDataPresent(DataFormats.Text))
         e.Effect = DragDropEffects.Move;

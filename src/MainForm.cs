@@ -1916,10 +1916,10 @@ namespace pspVideo9
 			myComputerList.Size = new System.Drawing.Size(392, 280);
 			myComputerList.TabIndex = 1;
 			myComputerList.View = System.Windows.Forms.View.Details;
-			myComputerList.MouseDown += new System.Windows.Forms.MouseEventHandler(DestListMouseDown);
-			myComputerList.DragDrop += new System.Windows.Forms.DragEventHandler(DestListDragDrop);
-			myComputerList.DragEnter += new System.Windows.Forms.DragEventHandler(DestListDragEnter);
-			myComputerList.MouseMove += new System.Windows.Forms.MouseEventHandler(DestListMouseMove);
+			myComputerList.MouseDown += new System.Windows.Forms.MouseEventHandler(SourceListMouseDown);
+			myComputerList.DragDrop += new System.Windows.Forms.DragEventHandler(SourceListDragDrop);
+			myComputerList.DragEnter += new System.Windows.Forms.DragEventHandler(SourceListDragEnter);
+			myComputerList.MouseMove += new System.Windows.Forms.MouseEventHandler(SourceListMouseMove);
 			myComputerList.SelectedIndexChanged += new System.EventHandler(SourceListSelectionChanged);
 			// 
 			// pcFileColumn
@@ -2710,10 +2710,10 @@ namespace pspVideo9
 			destFileList.Size = new System.Drawing.Size(392, 280);
 			destFileList.TabIndex = 0;
 			destFileList.View = System.Windows.Forms.View.Details;
-			destFileList.MouseDown += new System.Windows.Forms.MouseEventHandler(SourceListMouseDown);
-			destFileList.DragDrop += new System.Windows.Forms.DragEventHandler(SourceListDragDrop);
-			destFileList.DragEnter += new System.Windows.Forms.DragEventHandler(SourceListDragEnter);
-			destFileList.MouseMove += new System.Windows.Forms.MouseEventHandler(SourceListMouseMove);
+			destFileList.MouseDown += new System.Windows.Forms.MouseEventHandler(DestListMouseDown);
+			destFileList.DragDrop += new System.Windows.Forms.DragEventHandler(DestListDragDrop);
+			destFileList.DragEnter += new System.Windows.Forms.DragEventHandler(DestListDragEnter);
+			destFileList.MouseMove += new System.Windows.Forms.MouseEventHandler(DestListMouseMove);
 			destFileList.SelectedIndexChanged += new System.EventHandler(DestListSelectionChanged);
 			// 
 			// pspFileColumn

@@ -72,12 +72,12 @@ namespace pspVideo9.Tests
 
                 // Dragged from My Computer and dropped on My PSP.
                 Select(form, "myComputerList", "M4V10002.MP4");
-                Ui.Do(() => Ui.Call(form, "SourceListDragDrop", null, new DragEventArgs(new DataObject(DataFormats.Text, "PC"), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy)));
+                Ui.Do(() => Ui.Call(form, "DestListDragDrop", null, new DragEventArgs(new DataObject(DataFormats.Text, "PC"), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy)));
                 Assert.True(Both(app.Psp, "M4V10002.MP4"));
                 // And back: from My PSP onto My Computer.
                 File.Delete(Path.Combine(app.Output, "M4V10002.MP4"));
                 Select(form, "destFileList", "M4V10002.MP4");
-                Ui.Do(() => Ui.Call(form, "DestListDragDrop", null, new DragEventArgs(new DataObject(DataFormats.Text, "PSP"), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy)));
+                Ui.Do(() => Ui.Call(form, "SourceListDragDrop", null, new DragEventArgs(new DataObject(DataFormats.Text, "PSP"), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy)));
                 Assert.True(File.Exists(Path.Combine(app.Output, "M4V10002.MP4")));
             }
         }
