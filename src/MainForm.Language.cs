@@ -83,11 +83,11 @@ namespace pspVideo9
 			copyMainTab.Text = xmlList.Find("copyTab1").GetText();
 			fileInfoTab.Text = xmlList.Find("copyTab2").GetText();
 			playButton.Text = xmlList.Find("copyButton2").GetText();
-			stopButton.Text = xmlList.Find("copyButton3").GetText();
-			moveButton.Text = xmlList.Find("copyButton4").GetText();
-			deleteButton.Text = xmlList.Find("copyButton5").GetText();
-			cancelButton.Text = xmlList.Find("copyButton6").GetText();
-			refreshButton.Text = xmlList.Find("copyButton7").GetText();
+			deleteVideoButton.Text = xmlList.Find("copyButton3").GetText();
+			copyToPspButton.Text = xmlList.Find("copyButton4").GetText();
+			moveToPspButton.Text = xmlList.Find("copyButton5").GetText();
+			copyToPcButton.Text = xmlList.Find("copyButton6").GetText();
+			moveToPcButton.Text = xmlList.Find("copyButton7").GetText();
 			memoryStickGroup.Text = xmlList.Find("copyGroup1").GetText();
 			// The colon is added in code and not taken from the language file. The same msTitle
 			// keys are stored without the colon in sharedData below, so they can be used on their
@@ -96,8 +96,8 @@ namespace pspVideo9
 			otherFilesLabel.Text = xmlList.Find("msTitle2").GetText() + ":";
 			freeSpaceLabel.Text = xmlList.Find("msTitle3").GetText() + ":";
 			totalSpaceLabel.Text = xmlList.Find("msTitle4").GetText() + ":";
-			openFolderButton.Text = xmlList.Find("copyButton8").GetText();
-			previewButton.Text = xmlList.Find("copyButton9").GetText();
+			thumbnailFromVideoButton.Text = xmlList.Find("copyButton8").GetText();
+			thumbnailFromFileButton.Text = xmlList.Find("copyButton9").GetText();
 			filePropertiesGroup.Text = xmlList.Find("copyGroup2").GetText();
 			propTitleLabel.Text = xmlList.Find("copyText1").GetText();
 			propFileLabel.Text = xmlList.Find("copyText2").GetText();

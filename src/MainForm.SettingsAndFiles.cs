@@ -762,13 +762,13 @@ namespace pspVideo9
                 destFileList.SelectedItems.Clear();
             }
             playButton.Enabled = true;
-            stopButton.Enabled = true;
-            moveButton.Enabled = true;
-            deleteButton.Enabled = true;
-            cancelButton.Enabled = false;
-            refreshButton.Enabled = false;
-            openFolderButton.Enabled = true;
-            previewButton.Enabled = true;
+            deleteVideoButton.Enabled = true;
+            copyToPspButton.Enabled = true;
+            moveToPspButton.Enabled = true;
+            copyToPcButton.Enabled = false;
+            moveToPcButton.Enabled = false;
+            thumbnailFromVideoButton.Enabled = true;
+            thumbnailFromFileButton.Enabled = true;
 
             // Only the last three characters are removed, keeping the dot, e.g. "A.MP4" becomes
             // "A.THM".

@@ -30,13 +30,13 @@ namespace pspVideo9
         myComputerList.SelectedItems.Clear();
       
       playButton.Enabled = false;
-      stopButton.Enabled = true;
-      moveButton.Enabled = false;
-      deleteButton.Enabled = false;
-      cancelButton.Enabled = true;
-      refreshButton.Enabled = true;
-      openFolderButton.Enabled = false;
-      previewButton.Enabled = false;
+      deleteVideoButton.Enabled = true;
+      copyToPspButton.Enabled = false;
+      moveToPspButton.Enabled = false;
+      copyToPcButton.Enabled = true;
+      moveToPcButton.Enabled = true;
+      thumbnailFromVideoButton.Enabled = false;
+      thumbnailFromFileButton.Enabled = false;
 
       // Picture
       // Swaps the last three characters of the name for "THM", so "CLIP0001.MP4" looks for
@@ -168,12 +168,12 @@ namespace pspVideo9
     public void SetTransferButtonsEnabled(bool val) // true = on false = off
     {
       playButton.Enabled = val;
-      stopButton.Enabled = val;
-      moveButton.Enabled = val;
-      deleteButton.Enabled = val;
-      cancelButton.Enabled = val;
-      refreshButton.Enabled = val;
-      openFolderButton.Enabled = val;
+      deleteVideoButton.Enabled = val;
+      copyToPspButton.Enabled = val;
+      moveToPspButton.Enabled = val;
+      copyToPcButton.Enabled = val;
+      moveToPcButton.Enabled = val;
+      thumbnailFromVideoButton.Enabled = val;
     }
 
     private void DestListMouseDown(object sender, MouseEventArgs e)

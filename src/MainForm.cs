@@ -138,7 +138,7 @@ namespace pspVideo9
 		private System.Windows.Forms.ColumnHeader pcSizeColumn;
 		private System.Windows.Forms.ColumnHeader pcTitleColumn;
 		private System.Windows.Forms.ColumnHeader pcDateColumn;
-		private System.Windows.Forms.Button moveButton;
+		private System.Windows.Forms.Button copyToPspButton;
 		private System.Windows.Forms.GroupBox currentJobGroup;
 		private System.Windows.Forms.Label bitrateLabel;
 		private System.Windows.Forms.Button abortButton;
@@ -175,7 +175,7 @@ namespace pspVideo9
 		private System.Windows.Forms.TabControl copyTabs;
 		private System.Windows.Forms.TabPage copyMainTab;
 		private System.Windows.Forms.Button playButton;
-		private System.Windows.Forms.Button cancelButton;
+		private System.Windows.Forms.Button copyToPcButton;
 		private System.Windows.Forms.GroupBox memoryStickGroup;
 		private System.Windows.Forms.Label pieColor3Label;
 		private System.Windows.Forms.Label pieColor2Label;
@@ -185,9 +185,9 @@ namespace pspVideo9
 		private System.Windows.Forms.Label totalSpaceLabel;
 		private System.Windows.Forms.Label freeSpaceLabel;
 		private System.Drawing.PieChart.PieChartControl pieChart;
-		private System.Windows.Forms.Button refreshButton;
-		private System.Windows.Forms.Button deleteButton;
-		private System.Windows.Forms.Button stopButton;
+		private System.Windows.Forms.Button moveToPcButton;
+		private System.Windows.Forms.Button moveToPspButton;
+		private System.Windows.Forms.Button deleteVideoButton;
 		private System.Windows.Forms.TabPage fileInfoTab;
 		private System.Windows.Forms.GroupBox filePropertiesGroup;
 		private System.Windows.Forms.DateTimePicker dateTakenPicker;
@@ -200,8 +200,8 @@ namespace pspVideo9
 		private System.Windows.Forms.Label propTitleLabel;
 		private System.Windows.Forms.Label propFileLabel;
 		private System.Windows.Forms.Label propDateLabel;
-		private System.Windows.Forms.Button previewButton;
-		private System.Windows.Forms.Button openFolderButton;
+		private System.Windows.Forms.Button thumbnailFromFileButton;
+		private System.Windows.Forms.Button thumbnailFromVideoButton;
 		private System.Windows.Forms.PictureBox thumbnailBox;
 		private System.Windows.Forms.Panel pspCopyPanel;
 		private System.Windows.Forms.ComboBox destFolderTypeBox;
@@ -458,7 +458,7 @@ namespace pspVideo9
 			pcSizeColumn = new System.Windows.Forms.ColumnHeader();
 			pcTitleColumn = new System.Windows.Forms.ColumnHeader();
 			pcDateColumn = new System.Windows.Forms.ColumnHeader();
-			moveButton = new System.Windows.Forms.Button();
+			copyToPspButton = new System.Windows.Forms.Button();
 			currentJobGroup = new System.Windows.Forms.GroupBox();
 			bitrateLabel = new System.Windows.Forms.Label();
 			abortButton = new System.Windows.Forms.Button();
@@ -495,7 +495,7 @@ namespace pspVideo9
 			copyTabs = new System.Windows.Forms.TabControl();
 			copyMainTab = new System.Windows.Forms.TabPage();
 			playButton = new System.Windows.Forms.Button();
-			cancelButton = new System.Windows.Forms.Button();
+			copyToPcButton = new System.Windows.Forms.Button();
 			memoryStickGroup = new System.Windows.Forms.GroupBox();
 			pieColor3Label = new System.Windows.Forms.Label();
 			pieColor2Label = new System.Windows.Forms.Label();
@@ -505,9 +505,9 @@ namespace pspVideo9
 			totalSpaceLabel = new System.Windows.Forms.Label();
 			freeSpaceLabel = new System.Windows.Forms.Label();
 			pieChart = new System.Drawing.PieChart.PieChartControl();
-			refreshButton = new System.Windows.Forms.Button();
-			deleteButton = new System.Windows.Forms.Button();
-			stopButton = new System.Windows.Forms.Button();
+			moveToPcButton = new System.Windows.Forms.Button();
+			moveToPspButton = new System.Windows.Forms.Button();
+			deleteVideoButton = new System.Windows.Forms.Button();
 			fileInfoTab = new System.Windows.Forms.TabPage();
 			filePropertiesGroup = new System.Windows.Forms.GroupBox();
 			dateTakenPicker = new System.Windows.Forms.DateTimePicker();
@@ -520,8 +520,8 @@ namespace pspVideo9
 			propTitleLabel = new System.Windows.Forms.Label();
 			propFileLabel = new System.Windows.Forms.Label();
 			propDateLabel = new System.Windows.Forms.Label();
-			previewButton = new System.Windows.Forms.Button();
-			openFolderButton = new System.Windows.Forms.Button();
+			thumbnailFromFileButton = new System.Windows.Forms.Button();
+			thumbnailFromVideoButton = new System.Windows.Forms.Button();
 			thumbnailBox = new System.Windows.Forms.PictureBox();
 			pspCopyPanel = new System.Windows.Forms.Panel();
 			destFolderTypeBox = new System.Windows.Forms.ComboBox();
@@ -1942,17 +1942,17 @@ namespace pspVideo9
 			pcDateColumn.Text = "Creation Date";
 			pcDateColumn.Width = 140;
 			// 
-			// moveButton
+			// copyToPspButton
 			// 
-			moveButton.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
-			moveButton.Enabled = false;
-			moveButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			moveButton.Location = new System.Drawing.Point(136, 16);
-			moveButton.Name = "cmdCopyPSP";
-			moveButton.Size = new System.Drawing.Size(112, 32);
-			moveButton.TabIndex = 6;
-			moveButton.Text = "Copy Video to PSP";
-			moveButton.Click += new System.EventHandler(CopySourceToDest);
+			copyToPspButton.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
+			copyToPspButton.Enabled = false;
+			copyToPspButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			copyToPspButton.Location = new System.Drawing.Point(136, 16);
+			copyToPspButton.Name = "cmdCopyPSP";
+			copyToPspButton.Size = new System.Drawing.Size(112, 32);
+			copyToPspButton.TabIndex = 6;
+			copyToPspButton.Text = "Copy Video to PSP";
+			copyToPspButton.Click += new System.EventHandler(CopySourceToDest);
 			// 
 			// currentJobGroup
 			// 
@@ -2320,12 +2320,12 @@ namespace pspVideo9
 			copyMainTab.BackColor = System.Drawing.Color.White;
 			copyMainTab.Controls.AddRange(new System.Windows.Forms.Control[] {
 				playButton,
-				moveButton,
-				cancelButton,
+				copyToPspButton,
+				copyToPcButton,
 				memoryStickGroup,
-				refreshButton,
-				deleteButton,
-				stopButton});
+				moveToPcButton,
+				moveToPspButton,
+				deleteVideoButton});
 			copyMainTab.Location = new System.Drawing.Point(4, 22);
 			copyMainTab.Name = "tabCopyMain";
 			copyMainTab.Size = new System.Drawing.Size(784, 118);
@@ -2344,17 +2344,17 @@ namespace pspVideo9
 			playButton.Text = "Play Video on PC";
 			playButton.Click += new System.EventHandler(PlaySelectedFile);
 			// 
-			// cancelButton
+			// copyToPcButton
 			// 
-			cancelButton.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
-			cancelButton.Enabled = false;
-			cancelButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			cancelButton.Location = new System.Drawing.Point(264, 16);
-			cancelButton.Name = "cmdCopyPC";
-			cancelButton.Size = new System.Drawing.Size(112, 32);
-			cancelButton.TabIndex = 9;
-			cancelButton.Text = "Copy Video to PC";
-			cancelButton.Click += new System.EventHandler(CopyDestToSource);
+			copyToPcButton.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
+			copyToPcButton.Enabled = false;
+			copyToPcButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			copyToPcButton.Location = new System.Drawing.Point(264, 16);
+			copyToPcButton.Name = "cmdCopyPC";
+			copyToPcButton.Size = new System.Drawing.Size(112, 32);
+			copyToPcButton.TabIndex = 9;
+			copyToPcButton.Text = "Copy Video to PC";
+			copyToPcButton.Click += new System.EventHandler(CopyDestToSource);
 			// 
 			// memoryStickGroup
 			// 
@@ -2443,49 +2443,49 @@ namespace pspVideo9
 			pieChart.TabIndex = 0;
 			pieChart.ToolTips = null;
 			// 
-			// refreshButton
+			// moveToPcButton
 			// 
-			refreshButton.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
-			refreshButton.Enabled = false;
-			refreshButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			refreshButton.Location = new System.Drawing.Point(264, 64);
-			refreshButton.Name = "cmdMovePC";
-			refreshButton.Size = new System.Drawing.Size(112, 32);
-			refreshButton.TabIndex = 11;
-			refreshButton.Text = "Move Video to PC";
-			refreshButton.Click += new System.EventHandler(MoveDestToSource);
+			moveToPcButton.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
+			moveToPcButton.Enabled = false;
+			moveToPcButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			moveToPcButton.Location = new System.Drawing.Point(264, 64);
+			moveToPcButton.Name = "cmdMovePC";
+			moveToPcButton.Size = new System.Drawing.Size(112, 32);
+			moveToPcButton.TabIndex = 11;
+			moveToPcButton.Text = "Move Video to PC";
+			moveToPcButton.Click += new System.EventHandler(MoveDestToSource);
 			// 
-			// deleteButton
+			// moveToPspButton
 			// 
-			deleteButton.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
-			deleteButton.Enabled = false;
-			deleteButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			deleteButton.Location = new System.Drawing.Point(136, 64);
-			deleteButton.Name = "cmdMovePSP";
-			deleteButton.Size = new System.Drawing.Size(112, 32);
-			deleteButton.TabIndex = 10;
-			deleteButton.Text = "Move Video to PSP";
-			deleteButton.Click += new System.EventHandler(MoveSourceToDest);
+			moveToPspButton.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
+			moveToPspButton.Enabled = false;
+			moveToPspButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			moveToPspButton.Location = new System.Drawing.Point(136, 64);
+			moveToPspButton.Name = "cmdMovePSP";
+			moveToPspButton.Size = new System.Drawing.Size(112, 32);
+			moveToPspButton.TabIndex = 10;
+			moveToPspButton.Text = "Move Video to PSP";
+			moveToPspButton.Click += new System.EventHandler(MoveSourceToDest);
 			// 
-			// stopButton
+			// deleteVideoButton
 			// 
-			stopButton.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
-			stopButton.Enabled = false;
-			stopButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			stopButton.Location = new System.Drawing.Point(8, 64);
-			stopButton.Name = "cmdDelVid";
-			stopButton.Size = new System.Drawing.Size(112, 32);
-			stopButton.TabIndex = 13;
-			stopButton.Text = "Delete Video";
-			stopButton.Click += new System.EventHandler(DeleteSelectedFiles);
+			deleteVideoButton.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
+			deleteVideoButton.Enabled = false;
+			deleteVideoButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			deleteVideoButton.Location = new System.Drawing.Point(8, 64);
+			deleteVideoButton.Name = "cmdDelVid";
+			deleteVideoButton.Size = new System.Drawing.Size(112, 32);
+			deleteVideoButton.TabIndex = 13;
+			deleteVideoButton.Text = "Delete Video";
+			deleteVideoButton.Click += new System.EventHandler(DeleteSelectedFiles);
 			// 
 			// fileInfoTab
 			// 
 			fileInfoTab.BackColor = System.Drawing.Color.White;
 			fileInfoTab.Controls.AddRange(new System.Windows.Forms.Control[] {
 				filePropertiesGroup,
-				previewButton,
-				openFolderButton,
+				thumbnailFromFileButton,
+				thumbnailFromVideoButton,
 				thumbnailBox});
 			fileInfoTab.Location = new System.Drawing.Point(4, 22);
 			fileInfoTab.Name = "tabCopyFile";
@@ -2598,29 +2598,29 @@ namespace pspVideo9
 			propDateLabel.TabIndex = 17;
 			propDateLabel.Text = "Date:";
 			// 
-			// previewButton
+			// thumbnailFromFileButton
 			// 
-			previewButton.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
-			previewButton.Enabled = false;
-			previewButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			previewButton.Location = new System.Drawing.Point(8, 64);
-			previewButton.Name = "cmdThmFile";
-			previewButton.Size = new System.Drawing.Size(112, 32);
-			previewButton.TabIndex = 14;
-			previewButton.Text = "Thumbnail from File";
-			previewButton.Click += new System.EventHandler(ThumbnailFromFile);
+			thumbnailFromFileButton.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
+			thumbnailFromFileButton.Enabled = false;
+			thumbnailFromFileButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			thumbnailFromFileButton.Location = new System.Drawing.Point(8, 64);
+			thumbnailFromFileButton.Name = "cmdThmFile";
+			thumbnailFromFileButton.Size = new System.Drawing.Size(112, 32);
+			thumbnailFromFileButton.TabIndex = 14;
+			thumbnailFromFileButton.Text = "Thumbnail from File";
+			thumbnailFromFileButton.Click += new System.EventHandler(ThumbnailFromFile);
 			// 
-			// openFolderButton
+			// thumbnailFromVideoButton
 			// 
-			openFolderButton.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
-			openFolderButton.Enabled = false;
-			openFolderButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			openFolderButton.Location = new System.Drawing.Point(8, 16);
-			openFolderButton.Name = "cmdThmVid";
-			openFolderButton.Size = new System.Drawing.Size(112, 32);
-			openFolderButton.TabIndex = 13;
-			openFolderButton.Text = "Thumbnail from Video";
-			openFolderButton.Click += new System.EventHandler(ThumbnailFromVideo);
+			thumbnailFromVideoButton.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
+			thumbnailFromVideoButton.Enabled = false;
+			thumbnailFromVideoButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			thumbnailFromVideoButton.Location = new System.Drawing.Point(8, 16);
+			thumbnailFromVideoButton.Name = "cmdThmVid";
+			thumbnailFromVideoButton.Size = new System.Drawing.Size(112, 32);
+			thumbnailFromVideoButton.TabIndex = 13;
+			thumbnailFromVideoButton.Text = "Thumbnail from Video";
+			thumbnailFromVideoButton.Click += new System.EventHandler(ThumbnailFromVideo);
 			// 
 			// thumbnailBox
 			// 

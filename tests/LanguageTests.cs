@@ -28,7 +28,7 @@ namespace pspVideo9.Tests
                 Assert.Equal("Estimation de la taille", Ui.Text(form, "videoOptionsGroup"));
                 Assert.Equal("Vider la console", Ui.Text(form, "clearLogButton"));
                 Assert.Equal("Convertir une nouvelle vidéo", Ui.Text(form, "convertNewButton"));
-                Assert.Equal("Copier la vidéo vers la PSP", Ui.Text(form, "moveButton"));
+                Assert.Equal("Copier la vidéo vers la PSP", Ui.Text(form, "copyToPspButton"));
                 Assert.Equal("Cliquez ici pour faire un don", Ui.Text(form, "donateLink"));
                 Assert.Equal("Version: 1.61", Ui.Text(form, "versionLabel"));
 
