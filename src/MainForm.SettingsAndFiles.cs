@@ -434,9 +434,9 @@ namespace pspVideo9
                 string s = "";
                 DateTime ent;
                 long filesize = 0;
-                foreach( string sss in fList )
+                foreach( string file in fList )
                 {
-                    s = sss;
+                    s = file;
                     // The test is case-insensitive and has no dot, so any name ending in "mp4" is
                     // listed.
                     if ( s.ToLower().EndsWith( "mp4" ) )
@@ -465,13 +465,13 @@ namespace pspVideo9
                                 {
                                     str[ 2 ] = tagAll.GetTagTitle();
                                 }
-                                catch( MsvTagger.MsvTagNotFoundException tt )
+                                catch( MsvTagger.MsvTagNotFoundException notFound )
                                 {
-                                    str[ 2 ] = "<" + tt.Message.ToUpper() + ">";
+                                    str[ 2 ] = "<" + notFound.Message.ToUpper() + ">";
                                 }
-                                catch( Exception ttt )
+                                catch( Exception ex )
                                 {
-                                    str[ 2 ] = "<" + ttt.Message.ToUpper() + ">";
+                                    str[ 2 ] = "<" + ex.Message.ToUpper() + ">";
                                 }
                                 finally
                                 {
@@ -506,13 +506,13 @@ namespace pspVideo9
                     }
                 }
             }
-            catch( System.IO.IOException ttt )
+            catch( System.IO.IOException ex )
             {
-                MessageBox.Show( GetText( "copyMsgBoxText2" ) + "\n" + ttt );
+                MessageBox.Show( GetText( "copyMsgBoxText2" ) + "\n" + ex );
             }
-            catch( UnauthorizedAccessException tttt )
+            catch( UnauthorizedAccessException denied )
             {
-                MessageBox.Show( GetText( "copyMsgBoxText3" ) + "\n" + tttt );
+                MessageBox.Show( GetText( "copyMsgBoxText3" ) + "\n" + denied );
             }
             catch( Exception err )
             {
@@ -645,7 +645,7 @@ namespace pspVideo9
             FileCopyJob ca = new FileCopyJob();
             ArrayList fn = new ArrayList();
             ArrayList sfn = new ArrayList();
-            string sssss = "";
+            string thumbnail = "";
             for( a = 0;a < e.SelectedItems.Count;a++ )
             {
                 // fn and sfn grow in step, so the source and destination at the same index form
@@ -658,13 +658,13 @@ namespace pspVideo9
                 // The thumbnail name replaces the last four characters with ".THM", e.g.
                 // "M4V10001.MP4" becomes "M4V10001.THM". A thumbnail that does not exist is simply
                 // not included.
-                sssss = e.SelectedItems[ a ].Text.Substring( 0, e.SelectedItems[ a ].Text.Length - 4 ) + ".THM";
-                if ( File.Exists( t + "\\" + sssss ) )
+                thumbnail = e.SelectedItems[ a ].Text.Substring( 0, e.SelectedItems[ a ].Text.Length - 4 ) + ".THM";
+                if ( File.Exists( t + "\\" + thumbnail ) )
                 {
-                    fn.Add( t + "\\" + sssss );
+                    fn.Add( t + "\\" + thumbnail );
                     if ( i <= 1 )
                     {
-                        sfn.Add( g + "\\" + sssss );
+                        sfn.Add( g + "\\" + thumbnail );
                     }
                 }
             }
@@ -740,12 +740,11 @@ namespace pspVideo9
             mv.OwnerWindow = this.Handle;
             mv.SourceFiles = ioa;
             mv.DestFiles = iob;
-            bool iii = mv.Execute();
-            string aaa = "";
-            aaa = GetText( "copyMsgText4" );
-            if ( !iii )
+            bool moved = mv.Execute();
+            string message = GetText( "copyMsgText4" );
+            if ( !moved )
             {
-                MessageBox.Show( aaa, "PSP Video 9", MessageBoxButtons.OK, MessageBoxIcon.Warning );
+                MessageBox.Show( message, "PSP Video 9", MessageBoxButtons.OK, MessageBoxIcon.Warning );
             }
         }
         //--------------------------
@@ -772,21 +771,21 @@ namespace pspVideo9
 
             // Only the last three characters are removed, keeping the dot, e.g. "A.MP4" becomes
             // "A.THM".
-            string gg = myComputerList.SelectedItems[ 0 ].Text.Substring( 0, myComputerList.SelectedItems[ 0 ].Text.Length - 3 ) + "THM";
+            string thumbnail = myComputerList.SelectedItems[ 0 ].Text.Substring( 0, myComputerList.SelectedItems[ 0 ].Text.Length - 3 ) + "THM";
             // When no thumbnail exists, the bundled placeholder image is shown.
-            string hh = Application.StartupPath + "\\nothumb.gif";
-            if ( File.Exists( myComputerPath.Text + "\\" + gg ) )
+            string picture = Application.StartupPath + "\\nothumb.gif";
+            if ( File.Exists( myComputerPath.Text + "\\" + thumbnail ) )
             {
-                hh = myComputerPath.Text + "\\" + gg;
+                picture = myComputerPath.Text + "\\" + thumbnail;
             }
-            LoadThumbnail( hh );
+            LoadThumbnail( picture );
             fileTypeBox.Text = myComputerList.SelectedItems[ 0 ].SubItems[ 2 ].Text;
             fileNameBox.Text = myComputerList.SelectedItems[ 0 ].Text;
-            FileInfo ff = new FileInfo( myComputerPath.Text + "\\" + myComputerList.SelectedItems[ 0 ].Text );
+            FileInfo info = new FileInfo( myComputerPath.Text + "\\" + myComputerList.SelectedItems[ 0 ].Text );
             // Both pickers show the file's creation time, since no separate taken date is read.
-            dateAddedPicker.Value = ff.CreationTime;
-            dateTakenPicker.Value = ff.CreationTime;
-            fileInfoLabel.Text = GetText( "copyText4" ) + ": " + FormatSize( ff.Length );
+            dateAddedPicker.Value = info.CreationTime;
+            dateTakenPicker.Value = info.CreationTime;
+            fileInfoLabel.Text = GetText( "copyText4" ) + ": " + FormatSize( info.Length );
         }
     }
 }
