@@ -453,7 +453,7 @@ namespace pspVideo9
                 videoBitrateCombo.Text = sf.GetVideoBitrate().ToString() + " kbps";
             }
 
-			// The widthBox and heightBox controls hold the profile's min and max rates, and
+			// The minRateBox and maxRateBox controls hold the profile's min and max rates, and
 			// SaveProfile passes them back in the same slots. Keep both directions in step when
 			// changing any of these.
 			minRateBox.Text = sf.GetMinRate().ToString();

@@ -74,7 +74,7 @@ namespace pspVideo9
 			pcSizeColumn.Text = xmlList.Find("copyColumn2").GetText();
 			pcTitleColumn.Text = xmlList.Find("copyColumn3").GetText();
 			pcDateColumn.Text = xmlList.Find("copyColumn4").GetText();
-			// The DVD rips list reuses the copy list column keys, which keeps both lists' headers
+			// The My PSP list reuses the My Computer column keys, which keeps both lists' headers
 			// in step.
 			pspFileColumn.Text = xmlList.Find("copyColumn1").GetText();
 			pspSizeColumn.Text = xmlList.Find("copyColumn2").GetText();
@@ -117,8 +117,8 @@ namespace pspVideo9
 			startupLabel.Text = xmlList.Find("setText5").GetText();
 			languageLabel.Text = xmlList.Find("setText6").GetText();
 			autoQueueIntervalLabel.Text = xmlList.Find("setText11").GetText();
-			// label26 and label23 both use "setText13", and no label in this block uses
-			// "setText11" twice; the pairing is kept exactly as the keys stand.
+			// autoCopyMinutesLabel and autoQueueMinutesLabel both use "setText13", and no label in
+			// this block uses "setText11" twice; the pairing is kept exactly as the keys stand.
 			autoCopyMinutesLabel.Text = xmlList.Find("setText13").GetText();
 			autoQueueFolderLabel.Text = xmlList.Find("setText10").GetText();
 			autoCopyIntervalLabel.Text = xmlList.Find("setText9").GetText();
@@ -128,9 +128,9 @@ namespace pspVideo9
 			pspNotFoundLabel.Text = xmlList.Find("setText8").GetText();
 			outputBrowseButton.Text = xmlList.Find("setButton1").GetText();
 			saveSettingsButton.Text = xmlList.Find("setButton2").GetText();
-			// "setButton1" is shared by several buttons on different tabs (button1, button370,
-			// autoQueueBrowseButton, button10). Changing that one entry in the language file
-			// relabels all of them.
+			// "setButton1" is shared by several buttons on different tabs (outputBrowseButton,
+			// castingBrowseButton, autoQueueBrowseButton, avsBrowseButton). Changing that one entry in
+			// the language file relabels all of them.
 			castingBrowseButton.Text = xmlList.Find("setButton1").GetText();
 			autoCopyRemoveButton.Text = xmlList.Find("setButton3").GetText();
 			autoQueueBrowseButton.Text = xmlList.Find("setButton1").GetText();
@@ -158,8 +158,8 @@ namespace pspVideo9
 			newProfileButton.Text = xmlList.Find("proButton1").GetText();
 			removeProfileButton.Text = xmlList.Find("proButton2").GetText();
 			avsBrowseButton.Text = xmlList.Find("setButton1").GetText();
-			// button366 shows the "copyButton10" text, the same caption used by btnRenameAll on
-			// the copy tab.
+			// applyProfileButton shows the "copyButton10" text, the same caption used by
+			// applyPropertiesButton on the copy tab.
 			applyProfileButton.Text = xmlList.Find("copyButton10").GetText();
 			cropCheck.Text = xmlList.Find("proCheck1").GetText();
 
@@ -167,8 +167,8 @@ namespace pspVideo9
 			profileAboutGroup.Text = xmlList.Find("picGroup1").GetText();
 			videoOptionsGroup.Text = xmlList.Find("picGroup2").GetText();
 			audioOptionsGroup.Text = xmlList.Find("picGroup3").GetText();
-			// label69 on the picture tab reuses "setText1", the same text label12 shows on the
-			// setup tab.
+			// pickerProfileLabel on the picture tab reuses "setText1", the same text
+			// defaultProfileLabel shows on the setup tab.
 			pickerProfileLabel.Text = xmlList.Find("setText1").GetText();
 			audioQualityCaption.Text = xmlList.Find("picText8").GetText();
 			customVideoLabel.Text = xmlList.Find("picText9").GetText();
@@ -180,7 +180,8 @@ namespace pspVideo9
 			secondsLabel.Text = xmlList.Find("picText5").GetText();
 			videoLengthLabel.Text = xmlList.Find("picText6").GetText();
 			estimateNoteLabel.Text = xmlList.Find("picText7").GetText();
-			// label39 gets its caption from a key in the picButton group, not from a picText key.
+			// savePickerButton gets its caption from a key in the picButton group, not from a picText
+			// key.
 			savePickerButton.Text = xmlList.Find("picButton1").GetText();
 			calculateButton.Text = xmlList.Find("picButton2").GetText();
 			clearLogButton.Text = xmlList.Find("conButton1").GetText();
@@ -271,7 +272,7 @@ namespace pspVideo9
 			sharedData.Add("setMsgBoxText6", xmlList.Find("setMsgBoxText6").GetText());
 			sharedData.Add("setMsgBoxText7", xmlList.Find("setMsgBoxText7").GetText());
 
-			// "proGroup3" labels qualityLabel above and is also kept here for dialogs. "proText7"
+			// "proGroup3" labels videoBitrateLabel above and is also kept here for dialogs. "proText7"
 			// is only stored here; no control is given it in this method.
 			sharedData.Add("proGroup3", xmlList.Find("proGroup3").GetText());
 			sharedData.Add("proText7", xmlList.Find("proText7").GetText());

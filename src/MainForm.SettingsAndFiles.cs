@@ -23,7 +23,7 @@ namespace pspVideo9
             infoLabel.Visible = e;
             minRateBox.Visible = e;
             maxRateBox.Visible = e;
-            // Hidden width and height are reset to "0" so that no stale resize values are used.
+            // Hidden min and max rates are reset to "0" so that no stale values are used.
             if ( !e )
             {
                 minRateBox.Text = "0";
@@ -91,7 +91,7 @@ namespace pspVideo9
             }
             try
             {
-                // Width and height are checked as integers only for "SP > A-VBR".
+                // Min and max rates are checked as integers only for "SP > A-VBR".
                 if ( modeCombo.Text == "SP > A-VBR" )
                 {
                     Int32.Parse( minRateBox.Text );

@@ -190,7 +190,7 @@ namespace pspVideo9 {
               dimension=this.Top+","+this.Left+","+this.Width+","+this.Height;
            }
            // The order here must match the indices read back in OnFormLoad, for example
-           // "120,60,80,..." gives colHeaderProfile1 a width of 120.
+           // "120,60,80,..." gives queueFileColumn a width of 120.
            lvWidth01=this.queueFileColumn.Width+","+this.queueTitleColumn.Width+","+this.queueProfileColumn.Width+","+this.pcFileColumn.Width+","+this.pcSizeColumn.Width+","+this.pcTitleColumn.Width+","+this.pcDateColumn.Width+","+this.pspFileColumn.Width+","+this.pspSizeColumn.Width+","+this.pspTitleColumn.Width+","+this.pspDateColumn.Width;
            
            //Save all global variables

@@ -328,8 +328,7 @@ namespace pspVideo9
 		}
 
 		/// <summary>
-		/// Designer layout; several fields are wired to handlers whose names don't match the
-		/// control's role.
+		/// Designer layout.
 		/// </summary>
 		private void InitializeComponent() {
 			components = new System.ComponentModel.Container();
