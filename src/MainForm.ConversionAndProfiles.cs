@@ -504,7 +504,7 @@ namespace pspVideo9
 			sampleRateBox.Text = sf.GetSampleRate() + " Hz";			
 			extraArgsBox.Text = sf.GetCustomFlags();			
 			cropCheck.Checked = sf.IsCropEnabled();
-			settingsGroup.Enabled = cropCheck.Checked;
+			cropGroup.Enabled = cropCheck.Checked;
 			cropTopBox.Value = sf.GetCropTop();
 			cropBottomBox.Value = sf.GetCropBottom();
 			cropLeftBox.Value = sf.GetCropLeft();
@@ -611,7 +611,7 @@ namespace pspVideo9
 
 		private void OnCropToggle(object sender, System.EventArgs e)
 		{
-            settingsGroup.Enabled = cropCheck.Checked;
+            cropGroup.Enabled = cropCheck.Checked;
 		}
 
 		private void BrowseAviSynthFile(object sender, System.EventArgs e)

@@ -14,7 +14,7 @@ namespace pspVideo9
 			// Both combo texts end in a 5-character unit suffix that is cut off before parsing; a
 			// text shorter than 5 characters or with a non-numeric prefix throws here, outside the
 			// try below.
-			videoRate+=int.Parse(audioBitrateCombo.Text.Substring(0,audioBitrateCombo.Text.Length-5));
+			videoRate+=int.Parse(customVideoBitrateCombo.Text.Substring(0,customVideoBitrateCombo.Text.Length-5));
 			videoRate+=int.Parse(audioBitrateBox.Text.Substring(0,audioBitrateBox.Text.Length-5));
 			int[] sampleTimes={23,30,43,60,120};
 			for(int i=0;i<sampleTimes.Length;i++)
@@ -151,14 +151,14 @@ namespace pspVideo9
 					oldtitle=myComputerList.SelectedItems[0].SubItems[2].Text;
 					thmFile=true;
 				}
-				if(fileTypeBox.Text!=oldtitle)
+				if(fileTitleBox.Text!=oldtitle)
 				{
 					try
 					{
 						MsvTags mvt=new MsvTags(path+oldname);
 						try
 						{
-							mvt.SetTagTitle(fileTypeBox.Text);
+							mvt.SetTagTitle(fileTitleBox.Text);
 							mvt.SetTagEncoder("PSP Video 9");
 						}
 						catch(Exception)

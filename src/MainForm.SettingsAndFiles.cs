@@ -779,7 +779,7 @@ namespace pspVideo9
                 picture = myComputerPath.Text + "\\" + thumbnail;
             }
             LoadThumbnail( picture );
-            fileTypeBox.Text = myComputerList.SelectedItems[ 0 ].SubItems[ 2 ].Text;
+            fileTitleBox.Text = myComputerList.SelectedItems[ 0 ].SubItems[ 2 ].Text;
             fileNameBox.Text = myComputerList.SelectedItems[ 0 ].Text;
             FileInfo info = new FileInfo( myComputerPath.Text + "\\" + myComputerList.SelectedItems[ 0 ].Text );
             // Both pickers show the file's creation time, since no separate taken date is read.

@@ -47,9 +47,9 @@ namespace pspVideo9
       else
         LoadThumbnail(Application.StartupPath + "\\nothumb.gif");
 
-      // Sub-item 2 is the file type column, so RefreshFileList must fill at least three columns
+      // Sub-item 2 is the title column, so RefreshFileList must fill at least three columns
       // for each item.
-      fileTypeBox.Text = destFileList.SelectedItems[0].SubItems[2].Text;
+      fileTitleBox.Text = destFileList.SelectedItems[0].SubItems[2].Text;
       fileNameBox.Text = destFileList.SelectedItems[0].Text;
 
       FileInfo fInfo = new FileInfo(destPathLabel.Text + "\\" + destFileList.SelectedItems[0].Text);
@@ -663,9 +663,7 @@ namespace pspVideo9
       if (profileName == null) return;
       
       Profile pf = ProfileStore.GetProfile(profileName);
-      // The video bitrate is shown in the control named for audio bitrate, and the audio bitrate
-      // in the box.
-      audioBitrateCombo.Text = pf.GetVideoBitrate().ToString() + " kbps";
+      customVideoBitrateCombo.Text = pf.GetVideoBitrate().ToString() + " kbps";
       audioBitrateBox.Text = pf.GetAudioBitrate().ToString() + " kbps";
       if (pf.GetResolution() == "368x208")
       {

@@ -79,7 +79,7 @@ namespace pspVideo9
 		private System.Windows.Forms.Label avsScriptLabel;
 		private System.Windows.Forms.Button avsBrowseButton;
 		private System.Windows.Forms.TextBox avisynthPathBox;
-		private System.Windows.Forms.GroupBox settingsGroup;
+		private System.Windows.Forms.GroupBox cropGroup;
 		private System.Windows.Forms.NumericUpDown cropBottomBox;
 		private System.Windows.Forms.NumericUpDown cropRightBox;
 		private System.Windows.Forms.NumericUpDown cropTopBox;
@@ -104,7 +104,7 @@ namespace pspVideo9
 		private System.Windows.Forms.Label customAudioLabel;
 		private System.Windows.Forms.Label customVideoLabel;
 		private System.Windows.Forms.ComboBox audioBitrateBox;
-		private System.Windows.Forms.ComboBox audioBitrateCombo;
+		private System.Windows.Forms.ComboBox customVideoBitrateCombo;
 		private System.Windows.Forms.Button calculateButton;
 		private System.Windows.Forms.Label audioQualityLabel;
 		private System.Windows.Forms.Label videoQualityLabel;
@@ -196,7 +196,7 @@ namespace pspVideo9
 		private System.Windows.Forms.Label fileInfoLabel;
 		private System.Windows.Forms.Button applyPropertiesButton;
 		private System.Windows.Forms.TextBox fileNameBox;
-		private System.Windows.Forms.TextBox fileTypeBox;
+		private System.Windows.Forms.TextBox fileTitleBox;
 		private System.Windows.Forms.Label propTitleLabel;
 		private System.Windows.Forms.Label propFileLabel;
 		private System.Windows.Forms.Label propDateLabel;
@@ -398,7 +398,7 @@ namespace pspVideo9
 			avsScriptLabel = new System.Windows.Forms.Label();
 			avsBrowseButton = new System.Windows.Forms.Button();
 			avisynthPathBox = new System.Windows.Forms.TextBox();
-			settingsGroup = new System.Windows.Forms.GroupBox();
+			cropGroup = new System.Windows.Forms.GroupBox();
 			cropBottomBox = new System.Windows.Forms.NumericUpDown();
 			cropRightBox = new System.Windows.Forms.NumericUpDown();
 			cropTopBox = new System.Windows.Forms.NumericUpDown();
@@ -423,7 +423,7 @@ namespace pspVideo9
 			customAudioLabel = new System.Windows.Forms.Label();
 			customVideoLabel = new System.Windows.Forms.Label();
 			audioBitrateBox = new System.Windows.Forms.ComboBox();
-			audioBitrateCombo = new System.Windows.Forms.ComboBox();
+			customVideoBitrateCombo = new System.Windows.Forms.ComboBox();
 			calculateButton = new System.Windows.Forms.Button();
 			audioQualityLabel = new System.Windows.Forms.Label();
 			videoQualityLabel = new System.Windows.Forms.Label();
@@ -515,7 +515,7 @@ namespace pspVideo9
 			fileInfoLabel = new System.Windows.Forms.Label();
 			applyPropertiesButton = new System.Windows.Forms.Button();
 			fileNameBox = new System.Windows.Forms.TextBox();
-			fileTypeBox = new System.Windows.Forms.TextBox();
+			fileTitleBox = new System.Windows.Forms.TextBox();
 			propTitleLabel = new System.Windows.Forms.Label();
 			propFileLabel = new System.Windows.Forms.Label();
 			propDateLabel = new System.Windows.Forms.Label();
@@ -563,7 +563,7 @@ namespace pspVideo9
 			audioSettingsGroup.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(volumeTrack)).BeginInit();
 			videoSettingsGroup.SuspendLayout();
-			settingsGroup.SuspendLayout();
+			cropGroup.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(cropBottomBox)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(cropRightBox)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(cropTopBox)).BeginInit();
@@ -1226,7 +1226,7 @@ namespace pspVideo9
 				avsScriptLabel,
 				avsBrowseButton,
 				avisynthPathBox,
-				settingsGroup,
+				cropGroup,
 				cropCheck,
 				extraArgsBox,
 				ffmpegFlagsLabel,
@@ -1304,19 +1304,19 @@ namespace pspVideo9
 			avisynthPathBox.TabIndex = 25;
 			avisynthPathBox.Text = "";
 			// 
-			// settingsGroup
+			// cropGroup
 			// 
-			settingsGroup.Controls.AddRange(new System.Windows.Forms.Control[] {
+			cropGroup.Controls.AddRange(new System.Windows.Forms.Control[] {
 				cropBottomBox,
 				cropRightBox,
 				cropTopBox,
 				cropLeftBox});
-			settingsGroup.Enabled = false;
-			settingsGroup.Location = new System.Drawing.Point(600, 56);
-			settingsGroup.Name = "grpCrop";
-			settingsGroup.Size = new System.Drawing.Size(144, 112);
-			settingsGroup.TabIndex = 23;
-			settingsGroup.TabStop = false;
+			cropGroup.Enabled = false;
+			cropGroup.Location = new System.Drawing.Point(600, 56);
+			cropGroup.Name = "grpCrop";
+			cropGroup.Size = new System.Drawing.Size(144, 112);
+			cropGroup.TabIndex = 23;
+			cropGroup.TabStop = false;
 			// 
 			// cropBottomBox
 			// 
@@ -1569,7 +1569,7 @@ namespace pspVideo9
 				customAudioLabel,
 				customVideoLabel,
 				audioBitrateBox,
-				audioBitrateCombo,
+				customVideoBitrateCombo,
 				calculateButton});
 			audioOptionsGroup.Location = new System.Drawing.Point(616, 96);
 			audioOptionsGroup.Name = "grpPPbit";
@@ -1611,9 +1611,9 @@ namespace pspVideo9
 			audioBitrateBox.Size = new System.Drawing.Size(112, 21);
 			audioBitrateBox.TabIndex = 2;
 			// 
-			// audioBitrateCombo
+			// customVideoBitrateCombo
 			// 
-			audioBitrateCombo.Items.AddRange(new object[] {
+			customVideoBitrateCombo.Items.AddRange(new object[] {
 				"128 kbps",
 				"256 kbps",
 				"384 kbps",
@@ -1623,10 +1623,10 @@ namespace pspVideo9
 				"768 kbps",
 				"900 kbps",
 				"1500 kbps"});
-			audioBitrateCombo.Location = new System.Drawing.Point(16, 64);
-			audioBitrateCombo.Name = "cmbPPvb";
-			audioBitrateCombo.Size = new System.Drawing.Size(112, 21);
-			audioBitrateCombo.TabIndex = 1;
+			customVideoBitrateCombo.Location = new System.Drawing.Point(16, 64);
+			customVideoBitrateCombo.Name = "cmbPPvb";
+			customVideoBitrateCombo.Size = new System.Drawing.Size(112, 21);
+			customVideoBitrateCombo.TabIndex = 1;
 			// 
 			// calculateButton
 			// 
@@ -2501,7 +2501,7 @@ namespace pspVideo9
 				fileInfoLabel,
 				applyPropertiesButton,
 				fileNameBox,
-				fileTypeBox,
+				fileTitleBox,
 				propTitleLabel,
 				propFileLabel,
 				propDateLabel});
@@ -2565,13 +2565,13 @@ namespace pspVideo9
 			fileNameBox.TabIndex = 20;
 			fileNameBox.Text = "";
 			// 
-			// fileTypeBox
+			// fileTitleBox
 			// 
-			fileTypeBox.Location = new System.Drawing.Point(72, 16);
-			fileTypeBox.Name = "txtPropTitle";
-			fileTypeBox.Size = new System.Drawing.Size(248, 20);
-			fileTypeBox.TabIndex = 19;
-			fileTypeBox.Text = "";
+			fileTitleBox.Location = new System.Drawing.Point(72, 16);
+			fileTitleBox.Name = "txtPropTitle";
+			fileTitleBox.Size = new System.Drawing.Size(248, 20);
+			fileTitleBox.TabIndex = 19;
+			fileTitleBox.Text = "";
 			// 
 			// propTitleLabel
 			// 
@@ -2967,7 +2967,7 @@ namespace pspVideo9
 			audioSettingsGroup.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(volumeTrack)).EndInit();
 			videoSettingsGroup.ResumeLayout(false);
-			settingsGroup.ResumeLayout(false);
+			cropGroup.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(cropBottomBox)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(cropRightBox)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(cropTopBox)).EndInit();

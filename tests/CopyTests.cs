@@ -150,7 +150,7 @@ namespace pspVideo9.Tests
                 MainForm form = app.Start();
                 Ui.Click(form, "ShowCopyPanel");
                 Select(form, "myComputerList", "M4V10001.MP4");
-                Assert.Equal("Old title", Ui.Text(form, "fileTypeBox"));
+                Assert.Equal("Old title", Ui.Text(form, "fileTitleBox"));
                 Assert.Equal("M4V10001.MP4", Ui.Text(form, "fileNameBox"));
 
                 foreach (string refused in new[] { "clip.mp4", "M4V10005.MP4" })
@@ -162,7 +162,7 @@ namespace pspVideo9.Tests
                 Assert.Equal("A file with the same name already exists. Please use a different name.", Ui.LastMessage());
                 Assert.Equal("Filename must be in M4V#####.MP4 (SP) or MAQ#####.MP4 (AVC) format", Ui.Messages[Ui.Messages.Count - 2]);
 
-                Ui.SetText(form, "fileTypeBox", "New title");
+                Ui.SetText(form, "fileTitleBox", "New title");
                 Ui.SetText(form, "fileNameBox", "M4V10009.MP4");
                 DateTime date = new DateTime(2021, 3, 4, 5, 6, 7);
                 Ui.Do(() =>
