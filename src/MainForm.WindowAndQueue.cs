@@ -136,18 +136,18 @@ namespace pspVideo9 {
             if(settings.GetColWidth()!=null) {
                // Holds eleven comma-separated widths in the same order OnFormClosing writes them;
                // changing either list means changing both.
-               string[] lv01Array=settings.GetColWidth().Split(',');
-               this.queueFileColumn.Width=Int32.Parse(lv01Array[0]);
-               this.queueTitleColumn.Width=Int32.Parse(lv01Array[1]);
-               this.queueProfileColumn.Width=Int32.Parse(lv01Array[2]);
-               this.pcFileColumn.Width=Int32.Parse(lv01Array[3]);
-               this.pcSizeColumn.Width=Int32.Parse(lv01Array[4]);
-               this.pcTitleColumn.Width=Int32.Parse(lv01Array[5]);
-               this.pcDateColumn.Width=Int32.Parse(lv01Array[6]);
-               this.pspFileColumn.Width=Int32.Parse(lv01Array[7]);
-               this.pspSizeColumn.Width=Int32.Parse(lv01Array[8]);
-               this.pspTitleColumn.Width=Int32.Parse(lv01Array[9]);
-               this.pspDateColumn.Width=Int32.Parse(lv01Array[10]);
+               string[] columnWidths=settings.GetColWidth().Split(',');
+               this.queueFileColumn.Width=Int32.Parse(columnWidths[0]);
+               this.queueTitleColumn.Width=Int32.Parse(columnWidths[1]);
+               this.queueProfileColumn.Width=Int32.Parse(columnWidths[2]);
+               this.pcFileColumn.Width=Int32.Parse(columnWidths[3]);
+               this.pcSizeColumn.Width=Int32.Parse(columnWidths[4]);
+               this.pcTitleColumn.Width=Int32.Parse(columnWidths[5]);
+               this.pcDateColumn.Width=Int32.Parse(columnWidths[6]);
+               this.pspFileColumn.Width=Int32.Parse(columnWidths[7]);
+               this.pspSizeColumn.Width=Int32.Parse(columnWidths[8]);
+               this.pspTitleColumn.Width=Int32.Parse(columnWidths[9]);
+               this.pspDateColumn.Width=Int32.Parse(columnWidths[10]);
             }
                
             //Shows startup panel
