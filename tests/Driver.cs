@@ -22,6 +22,7 @@ namespace pspVideo9.Tests
         public static DialogResult Answer = DialogResult.Yes;
         private static Control invoker;
         private static readonly object started = new object();
+        private static Thread thread;
 
         private static Control Invoker()
         {
@@ -39,7 +40,7 @@ namespace pspVideo9.Tests
         {
             Control created = null;
             ManualResetEvent ready = new ManualResetEvent(false);
-            Thread thread = new Thread(() =>
+            thread = new Thread(() =>
             {
                 // An exception on the UI thread outside an Invoke (Mono's own painting, now and
                 // then, after a window closes) is written out instead of stopping at a dialog.
@@ -60,6 +61,29 @@ namespace pspVideo9.Tests
             thread.Start();
             ready.WaitOne();
             invoker = created;
+        }
+
+        /// <summary>
+        /// Ends the UI thread and finalizes what it left, so that no font is finalized beside it
+        /// when the test domain unloads (libgdiplus then frees a font twice now and then).
+        /// </summary>
+        public static void Stop()
+        {
+            if (invoker == null)
+            {
+                return;
+            }
+            Do(() =>
+            {
+                foreach (Form form in new List<Form>(EnumerateForms()))
+                {
+                    form.Dispose();
+                }
+                Application.ExitThread();
+            });
+            thread.Join(TimeSpan.FromSeconds(30));
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
 
         /// <summary>Runs on the UI thread; a UI thread that stays busy fails the test.</summary>
@@ -260,7 +284,15 @@ namespace pspVideo9.Tests
     }
 
     [CollectionDefinition("app", DisableParallelization = true)]
-    public class AppCollection
+    public class AppCollection : ICollectionFixture<UiThreadStopper>
     {
+    }
+
+    public class UiThreadStopper : IDisposable
+    {
+        public void Dispose()
+        {
+            Ui.Stop();
+        }
     }
 }
