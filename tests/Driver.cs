@@ -73,14 +73,8 @@ namespace pspVideo9.Tests
             {
                 return;
             }
-            Do(() =>
-            {
-                foreach (Form form in new List<Form>(EnumerateForms()))
-                {
-                    form.Dispose();
-                }
-                Application.ExitThread();
-            });
+            // Each test's App has disposed its forms already.
+            Do(() => Application.ExitThread());
             thread.Join(TimeSpan.FromSeconds(30));
             GC.Collect();
             GC.WaitForPendingFinalizers();
